@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// Declaration order sets the values 0 to 6; subtract 3 for the signed score, so notr is 0.
+/// </summary>
+public enum Diplomacy_Puan
+{
+    eksi3,//-3
+    eksi2,//-2
+    eksi1,//-1
+    notr,
+    arti1,//+1
+    arti2,
+    arti3
+}
