@@ -6,7 +6,6 @@ using UnityEngine.UI;
 /// Relation states returned by Iliski_Kontrol; Yok is also the default for a new Diplomacy record.
 /// </summary>
 public enum Diplomacy_Durum { Yok, Baris, Ateskes, Savas};
-public enum Diplomacy_Puan { notr,saldirmayanlar,dostlar,ikiyuzlu};
 /// <summary>
 /// Handles map clicks: fills the own-land or foreign-land panel, toggles diplomacy, aid, sabotage
 /// and attack options, and stores the last clicked regions in PlayerPrefs.

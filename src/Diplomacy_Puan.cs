@@ -2,6 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Declaration order sets the values 0 to 6; subtract 3 for the signed score, so notr is 0.
+/// yok and mutlak name the floor value 0 (eksi3), which the one-step code tests first.
 /// </summary>
 public enum Diplomacy_Puan
 {
@@ -11,5 +12,7 @@ public enum Diplomacy_Puan
     notr,
     arti1,//+1
     arti2,
-    arti3
+    arti3,
+    yok = eksi3,
+    mutlak = eksi3
 }
