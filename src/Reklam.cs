@@ -9,6 +9,7 @@ public class Reklam : MonoBehaviour
     // Use this for initialization
     void Start()
     {
+        EasyAds.Instance.RewardedVideoCompleted += rewardedVideoCompleted;
         if (PlayerPrefs.HasKey("Odul"))
         {
              // The read value is discarded. This branch only skips the reset to 0 when the key
@@ -19,6 +20,11 @@ public class Reklam : MonoBehaviour
         {
             PlayerPrefs.SetInt("Odul", 0); 
         }
+    }
+
+    void OnDestroy()
+    {
+        EasyAds.Instance.RewardedVideoCompleted -= rewardedVideoCompleted;
     }
 
     // Odul alindiginda otomatik tetiklenen fonksyion 

@@ -8,7 +8,12 @@ public class Reklam2 : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-      
+        EasyAds.Instance.RewardedVideoCompleted += rewardedVideoCompleted;
+    }
+
+    void OnDestroy()
+    {
+        EasyAds.Instance.RewardedVideoCompleted -= rewardedVideoCompleted;
     }
 
     // Odul alindiginda otomatik tetiklenen fonksyion 

@@ -456,8 +456,7 @@ public class SaveManager : MonoBehaviour
     }
     /// <summary>
     /// Reads the current scenario's file and trims whitespace. If the read throws, the backup is
-    /// restored but verim is not read again, so it keeps its earlier value, which is null on a
-    /// first load.
+    /// restored and read instead.
     /// </summary>
     public string Read_File()
     {
@@ -472,6 +471,7 @@ public class SaveManager : MonoBehaviour
             {
                 if (ES3.RestoreBackup("settings.txt"))
                 {
+                    verim = ES3.LoadRawString("settings.txt").Trim();
                     Debug.Log("Backup restored");
                 }
                 else
@@ -492,6 +492,7 @@ public class SaveManager : MonoBehaviour
             {
                 if (ES3.RestoreBackup("settingss.txt"))
                 {
+                    verim = ES3.LoadRawString("settingss.txt").Trim();
                     Debug.Log("Backup restored");
                 }
                 else
@@ -513,6 +514,7 @@ public class SaveManager : MonoBehaviour
             {
                 if (ES3.RestoreBackup("settingsss.txt"))
                 {
+                    verim = ES3.LoadRawString("settingsss.txt").Trim();
                     Debug.Log("Backup restored");
                 }
                 else
@@ -534,6 +536,7 @@ public class SaveManager : MonoBehaviour
             {
                 if (ES3.RestoreBackup("settingssss.txt"))
                 {
+                    verim = ES3.LoadRawString("settingssss.txt").Trim();
                     Debug.Log("Backup restored");
                 }
                 else
@@ -554,6 +557,7 @@ public class SaveManager : MonoBehaviour
             {
                 if (ES3.RestoreBackup("settings.txt"))
                 {
+                    verim = ES3.LoadRawString("settings.txt").Trim();
                     Debug.Log("Backup restored");
                 }
                 else
@@ -1234,11 +1238,11 @@ public class SaveManager : MonoBehaviour
             Ulus_.ulus_baskent_yildiz_sayisi = data.ulus_baskent_yildiz_sayisi;
             Ulus_.ulus_baskenti_kaybettimi = data.ubk;
             Ulus_.ulusun_baskenti = GameObject.Find(data.ubas).GetComponent<bolge>();
-            Ulus_.ulusun_baskenti_ilk_sahibi = GameObject.Find(data.ubis).GetComponent<ulus>();
+            Ulus_.ulusun_baskenti_ilk_sahibi = GameObject.Find("ulus" + data.ubis).GetComponent<ulus>();
             if (data.ubka != null)
             {
                 // The name is stored without its prefix: Import_Ulus saves Isim, and this adds
-                // "ulus" back. ubis is also Isim but is looked up as it is.
+                // "ulus" back, as for ubis.
                 Ulus_.ulusun_baskenti_kim_aldi = GameObject.Find("ulus" + data.ubka).GetComponent<ulus>();
             }
             else

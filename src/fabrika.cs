@@ -102,6 +102,7 @@ public class fabrika : MonoBehaviour
         silahFabrikasi.instance.fabrika_mevcut_fatar += silahFabrikasi.instance.sf_sg_fatarSayis[fabrika_seviye];
         silahFabrikasi.instance.fabrika_mevcut_helikopter += silahFabrikasi.instance.sf_sg_helikopterSayis[fabrika_seviye];
         silahFabrikasi.instance.fabrika_mevcut_jet += silahFabrikasi.instance.sf_sg_jetSayis[fabrika_seviye];
+        silahFabrikasi.instance.seviyede_asker_kaldimi = true;
 
         Back_to_Tab_Menu();
     }

@@ -42,7 +42,8 @@ namespace UnityEngine
 
         public static void Reset()
         {
-            foreach (var g in objs) { g.dead = true; foreach (var c in g.comps) c.dead = true; }
+            // The program ends: every object is destroyed as at a scene change (OnDestroy runs).
+            foreach (var g in objs.Where(x => x.transform.p == null).ToList()) Kill(g);
             objs.Clear(); cos.Clear(); doomed.Clear(); names.Clear(); scenes.Clear();
             active = ""; pending = null; building = false; frameNo = 0;
             Time.t = 0; Time.timeScale = 1;
