@@ -5,4 +5,10 @@ using UnityEngine;
 /// </summary>
 public class Bilgisayar_kontrolu : MonoBehaviour
 {
+    /// <summary>
+    /// This nation's move, called by Siralama once a turn, after the queued expeditions are fought.
+    /// </summary>
+    public void Sira_Oyna()
+    {
+    }
 }

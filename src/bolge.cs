@@ -1150,14 +1150,14 @@ public class bolge : MonoBehaviour
 
                 Sefer sefer = bolgenin_seferleri[i];
 
-                // Expeditions against a non-neutral nation that is at peace, in ceasefire or has
-                // no relation with the attacker are cancelled. Their units or nuke go back to the
+                // Expeditions against a non-neutral nation that is at peace or in ceasefire with
+                // the attacker are cancelled. Their units or nuke go back to the
                 // sender's real count, and nothing is taken from the displayed count. This check
                 // runs before the unit-reservation block below, because that block would otherwise
                 // deduct units for a battle that never happens.
                 if (!(sefer.Nereye.bolgenin_ulusu.ulus_naturalmi))
                 {
-                    if (sefer.Hangi_Ulus_Saldirdi.Iliski_Kontrol(sefer.Nereye.bolgenin_ulusu) == Diplomacy_Durum.Baris || sefer.Hangi_Ulus_Saldirdi.Iliski_Kontrol(sefer.Nereye.bolgenin_ulusu) == Diplomacy_Durum.Ateskes || sefer.Hangi_Ulus_Saldirdi.Iliski_Kontrol(sefer.Nereye.bolgenin_ulusu) == Diplomacy_Durum.Yok)
+                    if (sefer.Hangi_Ulus_Saldirdi.Iliski_Kontrol(sefer.Nereye.bolgenin_ulusu) == Diplomacy_Durum.Baris || sefer.Hangi_Ulus_Saldirdi.Iliski_Kontrol(sefer.Nereye.bolgenin_ulusu) == Diplomacy_Durum.Ateskes)
                     {
 
                         if (sefer.Nukleer == 1)

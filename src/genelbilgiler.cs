@@ -24,8 +24,8 @@ public class genelbilgiler : MonoBehaviour {
     public Text toplam_jet;
     public Text toplam_ucaksavar;
     public Text toplam_gemi;
-    private int abgelir;
-    private int tpiyade;
+    public int abgelir;
+    public int tpiyade;
     private int ttank;
     private int tfatar;
     private int tantitank;

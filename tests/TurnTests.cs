@@ -1,0 +1,210 @@
+// Jobs G21 (next turn), G5 (an attack fought at the next turn) and G9 (bank loans, instalments and
+// penalties), and the turn rules they rest on.
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class TurnTests : System.IDisposable
+{
+    // The player leaves to the menu, so the game's objects end (and drop their mode listeners)
+    // before the next test starts a program.
+    public void Dispose()
+    {
+        EngineHost.Run(() => UnityEngine.SceneManagement.SceneManager.LoadScene("Main"));
+        EngineHost.Settle();
+    }
+
+    static Session NewGame(params string[] settings)
+    {
+        var s = new Session();
+        s.Run(settings);
+        s.Run("click Menu.Play_Now", "set ulus_secim.dropdown Turkey", "click ulus_secim.Oyunu_Baslat", "wait 2",
+            "click Tiklamaa.FlytoCountry");
+        return s;
+    }
+
+    static string Turn(Session s) => s.Run("click Tiklamaa.Sonraki_Sira", "wait 2");
+
+    static int Number(string shown) => int.Parse(new string(shown.Where(char.IsDigit).ToArray()));
+
+    static int Piyade(string region) => GameObject.Find(region).GetComponent<piyade>().bolgenin_piyade_sayisi;
+
+    static ulus Greece => GameObject.Find("Greece").GetComponent<bolge>().bolgenin_ulusu;
+
+    // A paid ceasefire with Greece, bought from the enemy panel (sandbox money pays it).
+    static string Ceasefire(Session s) => s.Run("map Greece", "click Tiklamaa.Dusmanla_Baris", "click dusmanlaBaris.Button_Ateskes_Tiklandi");
+
+    [Fact]
+    public void G21_NextTurn()
+    {
+        var s = NewGame("set Menu.toggleButton_sandbox true");
+        string o = Ceasefire(s);
+        o += s.Run("map Greece");
+        Assert.Equal("\"7\"", s.Show("CountrySelector", "text_ateskes_say"));
+        Assert.Equal("\"1\"", s.Show("Siralama", "text_step"));
+        Assert.Equal("\"01.2020\"", s.Show("year", "t_year"));
+        o += s.Run("click Tiklamaa.Toplu_Bilgilerimi_Ac");
+        int money = Number(s.Show("genelbilgiler", "toplam_para")), income = Number(s.Show("genelbilgiler", "adim_basi_gelir"));
+        int grain = Number(s.Show("genelbilgiler", "toplam_tahil")), grainIn = Number(s.Show("genelbilgiler", "adim_basi_tahilgeliri"));
+        int grainOut = Number(s.Show("genelbilgiler", "adim_basi_tahilgideri"));
+        int oil = Number(s.Show("genelbilgiler", "toplam_petrol")), oilIn = Number(s.Show("genelbilgiler", "adim_basi_petrol_geliri"));
+        Assert.True(income > 0 && grainOut > 0 && oilIn > 0);
+        o += s.Run("click Tiklamaa.Toplu_Bilgilerimi_Kapat");
+
+        o += Turn(s);
+        Assert.Equal("\"2\"", s.Show("Siralama", "text_step"));
+        Assert.Equal("\"02.2020\"", s.Show("year", "t_year"));
+        Assert.Equal("active", s.Show("panelControl", "p_sirayla_oynat").Split(' ')[0]);
+        Assert.Equal("inactive", s.Show("panelControl", "p_loading"));
+        o += s.Run("click Tiklamaa.Toplu_Bilgilerimi_Ac");
+        Assert.Equal(money + income, Number(s.Show("genelbilgiler", "toplam_para")));
+        Assert.Equal(grain + grainIn - grainOut, Number(s.Show("genelbilgiler", "toplam_tahil")));
+        Assert.Equal(oil + oilIn, Number(s.Show("genelbilgiler", "toplam_petrol")));
+        o += s.Run("click Tiklamaa.Toplu_Bilgilerimi_Kapat", "map Greece");
+        Assert.Equal("\"6\"", s.Show("CountrySelector", "text_ateskes_say"));
+        Assert.DoesNotContain("error", o);
+    }
+
+    [Fact]
+    public void G5_AttackIsFoughtAtTheNextTurn()
+    {
+        var s = NewGame();
+        ulus greece = Greece;
+        Assert.Equal(Diplomacy_Durum.Yok, Tercihler.Kendi_ulusum.Iliski_Kontrol(greece));
+        string o = s.Run("map Greece");
+        Assert.Equal("active", s.Show("CountrySelector", "panel_saldir"));
+        int turkey = Piyade("Turkey"), defenders = Piyade("Greece");
+        o += s.Run("click panelAttack.Attack_butonuna_basildi", "click panelAttack.Saldiracak_Bolgeye_Tiklandi 0",
+            "set panelAttack.slider_piyade_sayisi_belirle 300000", "set panelAttack.slider_tank_sayisi_belirle 1000",
+            "click panelAttack.Saldiri_Onaylandi");
+        Assert.Equal(turkey - 300000, Piyade("Turkey"));
+        Assert.Equal(defenders, Piyade("Greece"));
+
+        o += s.Run("click Tiklamaa.Sonraki_Sira", "wait 10");
+        Assert.Equal("active", s.Show("panelSaldiriSonuc", "panel_hersey"));
+        Assert.Equal(0f, Time.timeScale);
+        Assert.Equal("\"Turkey\"", s.Show("panelSaldiriSonuc", "saldiran_bolge"));
+        Assert.Equal("\"Greece\"", s.Show("panelSaldiriSonuc", "savunan_bolge"));
+        Assert.Equal("\"300.000\"", s.Show("panelSaldiriSonuc", "saldiran_piyade"));
+        int lost = Number(s.Show("panelSaldiriSonuc", "saldiran_piyade_kayip")), killed = Number(s.Show("panelSaldiriSonuc", "savunan_piyade_kayip"));
+        Assert.True(lost > 0 && killed > 0);
+        Assert.Equal("\"1\"", s.Show("Siralama", "text_step"));
+
+        o += s.Run("click panelSaldiriSonuc.Close", "wait 2");
+        Assert.Equal("\"2\"", s.Show("Siralama", "text_step"));
+        Assert.Equal(Diplomacy_Durum.Savas, Tercihler.Kendi_ulusum.Iliski_Kontrol(greece));
+        Assert.Equal(greece, GameObject.Find("Greece").GetComponent<bolge>().bolgenin_ulusu);
+        Assert.Equal(turkey - lost, Piyade("Turkey"));
+        Assert.Equal(defenders - killed, Piyade("Greece"));
+        Haber h = Haberler.instance.haberler.Single();
+        Assert.Equal("Greece", h.Nereye.name);
+
+        o += s.Run("click Tiklamaa.Haberler_Tiklandi", "click panelNews.War_Genel");
+        var row = GameObject.Find("p_news").GetComponent<panelNews>().sonuc_[0].transform;
+        Assert.Equal("Turkey", row.GetChild(0).GetComponent<Text>().text);
+        Assert.Equal("Greece", row.GetChild(1).GetComponent<Text>().text);
+        Assert.Equal(h.Sefer_Sonuc == 1 ? "Successful" : "Lost", row.GetChild(3).GetComponent<Text>().text);
+        Assert.DoesNotContain("error", o);
+    }
+
+    [Fact]
+    public void G9_LoanInstalmentAndPenalty()
+    {
+        var s = NewGame();
+        banka b = banka.instance;
+        string o = s.Run("click Tiklamaa.Banka_Geneli_Ac", "click banka.Banka_Kur", "click banka.Banka_Borc_Al",
+            "set banka.slider_borc_miktari_belirle 100000", "click banka.Banka_Borc_Parayi_Al", "click banka.Banka_Borclar_Ac");
+        Assert.Equal("\"110.000\"", s.Show("banka", "t_borc_miktari"));
+        Assert.Equal("\"04.2020\"", s.Show("banka", "t_taksit_odeme_tarihi"));
+        Assert.Equal("disabled", s.Show("banka", "b_taksit_ode"));
+        o += s.Run("click banka.Close");
+
+        // Three steps of grace; the first instalment is due at step 4 and is paid.
+        o += Turn(s) + Turn(s) + Turn(s);
+        o += s.Run("click Tiklamaa.Banka_Geneli_Ac", "click banka.Banka_Borclar_Ac");
+        Assert.Equal("enabled", s.Show("banka", "b_taksit_ode"));
+        int money = Tercihler.Kendi_ulusum.ulus_money;
+        o += s.Run("click banka.Taksit_Ode", "click banka.Close");
+        Assert.Equal(money - 11000, Tercihler.Kendi_ulusum.ulus_money);
+        Assert.Equal(99000f, b.bankaya_borc_miktari);
+        o += Turn(s);
+        Assert.Equal("inactive", s.Show("panelControl", "p_banka_ceza"));
+
+        // The instalment of step 5 is not paid: the turn stops on the penalty panel, which takes
+        // 15% of the grain that the turn left.
+        o += s.Run("click Tiklamaa.Toplu_Bilgilerimi_Ac");
+        int grain = Number(s.Show("genelbilgiler", "toplam_tahil")) + Number(s.Show("genelbilgiler", "adim_basi_tahilgeliri"))
+            - Number(s.Show("genelbilgiler", "adim_basi_tahilgideri"));
+        o += s.Run("click Tiklamaa.Toplu_Bilgilerimi_Kapat") + Turn(s);
+        Assert.Equal(1, b.kac_taksit_odemedi);
+        Assert.Equal("active", s.Show("panelControl", "p_banka_ceza"));
+        Assert.Equal("active", s.Show("bankaceza", "kimyasal"));
+        Assert.Equal(grain - grain * 15 / 100, Tercihler.Kendi_ulusum.ulusun_tahil_miktari);
+        Assert.Equal("\"5\"", s.Show("Siralama", "text_step"));
+        o += s.Run("wait 2");
+        Assert.Equal("\"5\"", s.Show("Siralama", "text_step"));
+
+        o += s.Run("click bankaceza.Close", "wait 1");
+        Assert.Equal("\"6\"", s.Show("Siralama", "text_step"));
+        Assert.Equal("inactive", s.Show("panelControl", "p_banka_ceza"));
+        Assert.Equal("active", s.Show("panelControl", "p_sirayla_oynat").Split(' ')[0]);
+        Assert.DoesNotContain("error", o);
+    }
+
+    [Fact]
+    public void CeasefireEndsAtZero()
+    {
+        var s = NewGame("set Menu.toggleButton_sandbox true");
+        string o = Ceasefire(s);
+        Assert.Equal(Diplomacy_Durum.Ateskes, Tercihler.Kendi_ulusum.Iliski_Kontrol(Greece));
+        for (int i = 0; i < 6; i++) o += Turn(s);
+        o += s.Run("map Greece");
+        Assert.Equal("\"1\"", s.Show("CountrySelector", "text_ateskes_say"));
+        Assert.Equal("inactive", s.Show("CountrySelector", "panel_saldir"));
+
+        o += Turn(s) + s.Run("map Greece");
+        Assert.Empty(Ateskesler.instance.ateskes_listesi);
+        Assert.Equal(Diplomacy_Durum.Yok, Tercihler.Kendi_ulusum.Iliski_Kontrol(Greece));
+        Assert.Equal(Diplomacy_Durum.Yok, Greece.Iliski_Kontrol(Tercihler.Kendi_ulusum));
+        Assert.EndsWith("(inactive)", s.Show("CountrySelector", "text_ateskes_say"));
+        Assert.Equal("active", s.Show("CountrySelector", "panel_saldir"));
+        Assert.DoesNotContain("error", o);
+    }
+
+    [Fact]
+    public void AttackOnANationInCeasefireIsCalledOff()
+    {
+        var s = NewGame("set Menu.toggleButton_sandbox true");
+        int turkey = Piyade("Turkey"), defenders = Piyade("Greece");
+        string o = s.Run("map Greece", "click panelAttack.Attack_butonuna_basildi", "click panelAttack.Saldiracak_Bolgeye_Tiklandi 0",
+            "set panelAttack.slider_piyade_sayisi_belirle 300000", "click panelAttack.Saldiri_Onaylandi");
+        o += Ceasefire(s);
+        o += s.Run("click Tiklamaa.Sonraki_Sira", "wait 10");
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Equal("\"2\"", s.Show("Siralama", "text_step"));
+        Assert.Equal(turkey, Piyade("Turkey"));
+        Assert.Equal(defenders, Piyade("Greece"));
+        Assert.Empty(Haberler.instance.haberler);
+        Assert.DoesNotContain("error", o);
+    }
+
+    [Fact]
+    public void AutosaveEveryThirdStep()
+    {
+        var s = NewGame("set Menu.toggleButton_auto true", "click Menu.Uc_Secildi");
+        Assert.Equal(1, PlayerPrefs.GetInt("AutoSave"));
+        string save = Path.Combine(s.DataFolder, "settings.txt");
+        string o = Turn(s);
+        Assert.False(File.Exists(save));
+        o += Turn(s);
+        Assert.True(File.Exists(save));
+        File.Delete(save);
+        o += Turn(s) + Turn(s);
+        Assert.False(File.Exists(save));
+        o += Turn(s);
+        Assert.True(File.Exists(save));
+        Assert.DoesNotContain("error", o);
+    }
+}
