@@ -299,7 +299,7 @@ public class CountrySelector : MonoBehaviour
                 {
                     if (Tercihler.Kendi_ulusum.ulusun_bolgeleri[i].bolgenin_komsulari[y] == bolge_ && Siralama.instance.TurizmZamani == false)
                     {
-                        if (Tercihler.Kendi_ulusum.Iliski_Kontrol(bolge_.bolgenin_ulusu) == Diplomacy_Durum.Yok || bolge_.bolgenin_ulusu.ulus_naturalmi == true)
+                        if (Tercihler.Kendi_ulusum.Iliski_Kontrol(bolge_.bolgenin_ulusu) == Diplomacy_Durum.Yok || Tercihler.Kendi_ulusum.Iliski_Kontrol(bolge_.bolgenin_ulusu) == Diplomacy_Durum.Savas || bolge_.bolgenin_ulusu.ulus_naturalmi == true)
                         {
                             panel_saldir.SetActive(true);
 
@@ -322,7 +322,7 @@ public class CountrySelector : MonoBehaviour
                     {
                        
 
-                        if (Tercihler.Kendi_ulusum.Iliski_Kontrol(bolge_.bolgenin_ulusu) == Diplomacy_Durum.Yok || bolge_.bolgenin_ulusu.ulus_naturalmi == true)
+                        if (Tercihler.Kendi_ulusum.Iliski_Kontrol(bolge_.bolgenin_ulusu) == Diplomacy_Durum.Yok || Tercihler.Kendi_ulusum.Iliski_Kontrol(bolge_.bolgenin_ulusu) == Diplomacy_Durum.Savas || bolge_.bolgenin_ulusu.ulus_naturalmi == true)
                         {
                          
 
@@ -343,7 +343,7 @@ public class CountrySelector : MonoBehaviour
                     // it; only a return keeps it visible.
                     panel_saldir.SetActive(false);
                 }
-                if (Tercihler.Kendi_ulusum.Iliski_Kontrol(bolge_.bolgenin_ulusu) == Diplomacy_Durum.Yok || bolge_.bolgenin_ulusu.ulus_naturalmi == true)
+                if (Tercihler.Kendi_ulusum.Iliski_Kontrol(bolge_.bolgenin_ulusu) == Diplomacy_Durum.Yok || Tercihler.Kendi_ulusum.Iliski_Kontrol(bolge_.bolgenin_ulusu) == Diplomacy_Durum.Savas || bolge_.bolgenin_ulusu.ulus_naturalmi == true)
                 {
                     if (Tercihler.Kendi_ulusum.ulusun_bolgeleri[i].GetComponent<nakliyeUcagi>().bolgenin_nakliyeUcagi_sayisi > 0 && Siralama.instance.TurizmZamani == false)
                     {
