@@ -1097,12 +1097,9 @@ public class Tiklamaa : MonoBehaviour
         Tercihler.Kendi_ulusum.ulus_money -= 400000;
         panelMoney.Parayi_Guncelle();
 
-        // Satisfaction rises by 10 points, capped at 100. Example: 95 becomes 100, not 105.
-        Tercihler.Kendi_ulusum.ulusun_halk_memnuniyet_yuzde += 10;
-        if (Tercihler.Kendi_ulusum.ulusun_halk_memnuniyet_yuzde > 100)
-        {
-            Tercihler.Kendi_ulusum.ulusun_halk_memnuniyet_yuzde = 100;
-        }
+        // Satisfaction rises by 10 points, capped at 100, and the regions' income follows.
+        // Example: 95 becomes 100, not 105.
+        memnuniyet.instance.Halk_On_Puan_Yukselt();
 
         StartCoroutine(Festival_Duzenleniyor());
     }

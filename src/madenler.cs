@@ -713,14 +713,9 @@ public class madenler : MonoBehaviour {
 		int altin = PlayerPrefs.GetInt("Kasam");
         if (altin >= 1)
         {
-			// Each festival raises satisfaction by 10 points, clamped to 100. At 95 it becomes
-			// 100, and a festival at 100 still costs 1 gold.
-			Tercihler.Kendi_ulusum.ulusun_halk_memnuniyet_yuzde	+= 10;
-            
-			if (Tercihler.Kendi_ulusum.ulusun_halk_memnuniyet_yuzde > 100)
-            {
-				Tercihler.Kendi_ulusum.ulusun_halk_memnuniyet_yuzde = 100;
-            }
+			// Each festival raises satisfaction by 10 points, clamped to 100, and the regions'
+			// income follows. At 95 it becomes 100, and a festival at 100 still costs 1 gold.
+			memnuniyet.instance.Halk_On_Puan_Yukselt();
 
 			altin--;
 			PlayerPrefs.SetInt("Kasam", altin);

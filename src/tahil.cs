@@ -199,8 +199,8 @@ public class tahil : MonoBehaviour
         dropdown.GetComponent<Dropdown>().ClearOptions();
         dropdown.GetComponent<Dropdown>().AddOptions(tahil_list); 
         Ulkeleri_Olustur();
-        // This 20000 matches the first entry, since Dropdown_Degisti prices it as 10000 × 2.
-        // satin_alinacak_miktar itself is only set when the dropdown changes.
+        // The first entry, as Dropdown_Degisti prices it: 10000 grain for 10000 × 2.
+        satin_alinacak_miktar = 10000;
         satin_alma_fiyati_kb = 20000;
 
         if (ulke_list.Count > 0 )
