@@ -32,6 +32,11 @@ public static class Scenes
     static T Add<T>(string name = null, bool active = true) where T : Component =>
         Obj(name ?? typeof(T).Name, active, typeof(T)).GetComponent<T>();
 
+    static void Hidden(Component c, params string[] fields)
+    {
+        foreach (string f in fields) c.GetType().GetField(f).SetValue(c, Obj(f, false));
+    }
+
     // Widgets whose change calls the handler, as the scene's persistent listeners do.
     static T W<T>(string name, Action a) where T : Selectable
     {
@@ -62,7 +67,7 @@ public static class Scenes
     static void MainMenu()
     {
         Obj("Main Camera", true, typeof(AudioSource), typeof(MusicPlayer));
-        Obj("Scripts", true, typeof(quality), typeof(Reklam), typeof(share), typeof(OpenMoreGames));
+        Hidden(Obj("Scripts", true, typeof(quality), typeof(Reklam), typeof(share), typeof(OpenMoreGames)).GetComponent<Reklam>(), "basarili", "basarisiz");
         var b = Add<banner>();
         Ranks(b);
         b.banners = new GameObject[12];
@@ -247,13 +252,7 @@ public static class Scenes
             typeof(sabotaj), typeof(panelSaldiriSonuc) })
             Obj(t.Name, true, t);
         Ranks(Add<xpDegerler>());
-        var sf = Add<silahFabrikasi>();
-        int[] Levels(int step) => Enumerable.Range(0, 201).Select(i => i * step).ToArray();
-        sf.sf_sg_piyadeSayisi = Levels(1000);
-        sf.sf_sg_tankSayis = Levels(10);
-        sf.sf_sg_fatarSayis = Levels(10);
-        sf.sf_sg_helikopterSayis = Levels(2);
-        sf.sf_sg_jetSayis = Levels(1);
+        Add<silahFabrikasi>();
         var bo = Add<panelBonus>();
         bo.result1_image = new Image[9];
         bo.result1_text = new Text[9];
@@ -296,7 +295,12 @@ public static class Scenes
         tk.altin_slider_demir = S("altin_slider_demir", tk.DemirChange);
         tk.altin_slider_bakir = S("altin_slider_bakir", tk.BakirChange);
         tk.altin_slider_elmas = S("altin_slider_elmas", tk.ElmasChange);
-        Add<SaveManager>().birlikler = unions;
+        var sm = Add<SaveManager>();
+        sm.birlikler = unions;
+        // Messages and result banners show only when the code shows them.
+        Hidden(sm, "p_autosave", "load_text", "save_text_");
+        Hidden(EngineHost.Components(typeof(panelSaldiriSonuc)).First(), "panel_hersey", "basarili", "basarisiz", "basarili_ama");
+        Hidden(EngineHost.Components(typeof(Reklam2)).First(), "basarili");
         var rs = Add<Resolution>();
         rs.Kamera = cam;
         rs.muzik = new AudioClip[4];
