@@ -121,6 +121,7 @@ public static class Host
         {
             w = Widget(g);
         }
+        if (w is Selectable sel && !sel.interactable) throw new Exception(p[0] + " is disabled");
         EngineHost.Run(() =>
         {
             switch (w)
@@ -130,7 +131,9 @@ public static class Host
                 case Toggle s: s.isOn = (bool)Convert(v, typeof(bool)); break;
                 case InputField s: s.text = v; s.onEndEdit.Invoke(v); break;
                 case Dropdown s:
-                    s.value = int.TryParse(v, out int i) ? i : s.options.FindIndex(o => o.text == v);
+                    int i = int.TryParse(v, out int n) ? n : s.options.FindIndex(o => o.text == v);
+                    if (i < 0 || i >= s.options.Count) throw new Exception("no option " + v);
+                    s.value = i;
                     break;
                 default: throw new Exception(p[0] + " is no widget");
             }
@@ -183,7 +186,7 @@ public static class Host
             case Button b: return (b.interactable ? "enabled" : "disabled") + (b.gameObject.activeInHierarchy ? "" : " (inactive)");
             case Slider s: return s.value.ToString(CultureInfo.InvariantCulture);
             case Scrollbar s: return s.value.ToString(CultureInfo.InvariantCulture);
-            case Toggle t: return t.isOn ? "on" : "off";
+            case Toggle t: return (t.isOn ? "on" : "off") + (t.interactable ? "" : " disabled");
             case InputField t: return "\"" + t.text + "\"";
             case Dropdown d: return d.value + (d.value >= 0 && d.value < d.options.Count ? " \"" + d.options[d.value].text + "\"" : "") + " of " + d.options.Count;
             case GameObject g:

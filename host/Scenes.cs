@@ -246,6 +246,8 @@ public static class Scenes
         us.Kamera = cam;
         us.oyun_yukleniyor = Obj("oyun_yukleniyor", false);
         us.toggle_birlik = W<Toggle>("toggle_birlik", us.Birlik_Toggle_Change).gameObject;
+        // The nation screen's widgets hide with it.
+        foreach (GameObject g in new[] { dropdown, us.oyun_yukleniyor, us.toggle_birlik }) g.transform.parent = us.transform;
         Add<OyunBaslangic>().dropdown = dropdown;
         foreach (Type t in new[] { typeof(Tercihler), typeof(Haberler), typeof(Hibeler), typeof(GelenDiplomasiler), typeof(Ateskesler),
             typeof(memnuniyet), typeof(Elmas), typeof(nuclear), typeof(okScript), typeof(fiyatlar), typeof(Reklam2),

@@ -40,7 +40,7 @@ public class ShopArmyTests : System.IDisposable
         s = new Session(s.DataFolder);
         o += s.Run("click Menu.Flags_Ac");
         Assert.Equal("on", s.Show("flags", "toggles[3]"));
-        Assert.Equal("off", s.Show("flags", "toggles[0]"));
+        Assert.Equal("off disabled", s.Show("flags", "toggles[0]"));
         Assert.Equal("on", s.Show("flags", "aktif_et_toggle"));
         Assert.Equal("disabled", s.Show("flags", "buy_button"));
         // What play reads to paint the player's regions with flag 3 (FlagsNew/png/4).
@@ -56,7 +56,7 @@ public class ShopArmyTests : System.IDisposable
         s.Run("click Menu.Flags_Ac");
         Assert.Equal(15, PlayerPrefs.GetInt("Kasam"));
         Assert.Equal("disabled", s.Show("flags", "buy_button"));
-        Assert.Equal("off", s.Show("flags", "aktif_et_toggle"));
+        Assert.Equal("off disabled", s.Show("flags", "aktif_et_toggle"));
     }
 
     [Fact]
