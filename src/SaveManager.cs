@@ -683,7 +683,8 @@ public class SaveManager : MonoBehaviour
 
     /// <summary>
     /// Writes map labels for regions that are not a capital, using the owner's name. For the
-    /// player's own nation it uses the manual name when "ManuelName" is 1. Capitals keep their
+    /// player's own nation it uses the manual name when "ManuelName" is 1 and the name is not
+    /// empty, as a new game does (ulus_secim.Ulke_Adini_Degistir). Capitals keep their
     /// current label unless the manual name is written to the player's capital below.
     /// </summary>
     void Ulke_Adini_Degistir()
@@ -694,9 +695,7 @@ public class SaveManager : MonoBehaviour
             {
                 if (PlayerPrefs.GetInt("ManuelName") == 1 && b.bolgenin_ulusu == Tercihler.Kendi_ulusum)
                 {
-                    // GetString returns an empty string rather than null for a missing key, so
-                    // this check always passes.
-                    if (PlayerPrefs.GetString("ManuelUlkeAdi") != null)
+                    if (!string.IsNullOrEmpty(PlayerPrefs.GetString("ManuelUlkeAdi")))
                     {
                         string isim = PlayerPrefs.GetString("ManuelUlkeAdi");
                         map.countries[b.bolge_countryIndex].customLabel = isim;
@@ -714,7 +713,7 @@ public class SaveManager : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("ManuelName") == 1)
         {
-            if (PlayerPrefs.GetString("ManuelUlkeAdi") != null)
+            if (!string.IsNullOrEmpty(PlayerPrefs.GetString("ManuelUlkeAdi")))
             {
                 string isim = PlayerPrefs.GetString("ManuelUlkeAdi");
                 map.countries[Tercihler.Kendi_ulusum.ulusun_baskenti.bolge_countryIndex].customLabel = isim;
