@@ -135,7 +135,7 @@ public class Scroll : MonoBehaviour
             // 2,500,000,001 shows the capped text.
             if (avantajlar[j].Avantaj_miktari <= 2500000000) //eğer avantaj miktarı 2.5 milyardan büyükse "2.5 B +" gözükür.
             {
-                miktar.text = ExtensionMethod.formatStringWithDot(deger);
+                miktar.text = avantajlar[j].Avantaj_miktari.ToString("#,0", new System.Globalization.NumberFormatInfo { NumberGroupSeparator = "." });
             }
             else
             {

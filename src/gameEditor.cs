@@ -47,11 +47,11 @@ public class gameEditor : MonoBehaviour {
        
       
         // Clicking a picked nation again unpicks it, restores its colour and gives the slot back.
-        // The start button is not disabled again here.
         if (secilen_uluslar.Contains(secilen_ulus))
         {
             Ulusu_Rengine_Boya(secilen_ulus);
             ulus_sayisi++;
+            b_startGame.interactable = false;
             t_ulus_sayisi.text = ulus_sayisi.ToString();
             secilen_ulus.ulus_naturalmi = true;
             secilen_uluslar.Remove(secilen_ulus);

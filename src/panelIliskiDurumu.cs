@@ -47,7 +47,7 @@ public class panelIliskiDurumu : MonoBehaviour
         // The selected region is stored by GameObject name under "SonSecilenBolge". If no object
         // has that name, Find returns null and GetComponent throws.
         secilen_ulus = GameObject.Find(PlayerPrefs.GetString("SonSecilenBolge")).GetComponent<bolge>().bolgenin_ulusu;
-        ulusAdi.text = PlayerPrefs.GetString("SonSecilenBolge");
+        ulusAdi.text = secilen_ulus.Isim;
         ulusBolgeSayisi.text = secilen_ulus.ulusun_bolgeleri.Count.ToString();
         
         // Peace is the default state, so an empty enemy list shows peace and the declare-war
