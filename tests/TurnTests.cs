@@ -25,16 +25,18 @@ public class TurnTests : System.IDisposable
         return s;
     }
 
-    static string Turn(Session s) => s.Run("click Tiklamaa.Sonraki_Sira", "wait 2");
+    static string Turn(Session s) => s.Run("click Tiklamaa.Sonraki_Sira", "wait 3");
 
     static int Number(string shown) => int.Parse(new string(shown.Where(char.IsDigit).ToArray()));
 
     static int Piyade(string region) => GameObject.Find(region).GetComponent<piyade>().bolgenin_piyade_sayisi;
 
-    static ulus Greece => GameObject.Find("Greece").GetComponent<bolge>().bolgenin_ulusu;
+    static ulus Greece => Nation("Greece");
 
-    // A paid ceasefire with Greece, bought from the enemy panel (sandbox money pays it).
-    static string Ceasefire(Session s) => s.Run("map Greece", "click Tiklamaa.Dusmanla_Baris", "click dusmanlaBaris.Button_Ateskes_Tiklandi");
+    static ulus Nation(string region) => GameObject.Find(region).GetComponent<bolge>().bolgenin_ulusu;
+
+    // A paid ceasefire, bought from the enemy panel (sandbox money pays it).
+    static string Ceasefire(Session s, string region = "Greece") => s.Run("map " + region, "click Tiklamaa.Dusmanla_Baris", "click dusmanlaBaris.Button_Ateskes_Tiklandi");
 
     [Fact]
     public void G21_NextTurn()
@@ -160,17 +162,18 @@ public class TurnTests : System.IDisposable
     public void CeasefireEndsAtZero()
     {
         var s = NewGame("set Menu.toggleButton_sandbox true");
-        string o = Ceasefire(s);
-        Assert.Equal(Diplomacy_Durum.Ateskes, Tercihler.Kendi_ulusum.Iliski_Kontrol(Greece));
+        ulus iran = Nation("Iran");
+        string o = Ceasefire(s, "Iran");
+        Assert.Equal(Diplomacy_Durum.Ateskes, Tercihler.Kendi_ulusum.Iliski_Kontrol(iran));
         for (int i = 0; i < 6; i++) o += Turn(s);
-        o += s.Run("map Greece");
+        o += s.Run("map Iran");
         Assert.Equal("\"1\"", s.Show("CountrySelector", "text_ateskes_say"));
         Assert.Equal("inactive", s.Show("CountrySelector", "panel_saldir"));
 
-        o += Turn(s) + s.Run("map Greece");
+        o += Turn(s) + s.Run("map Iran");
         Assert.Empty(Ateskesler.instance.ateskes_listesi);
-        Assert.Equal(Diplomacy_Durum.Yok, Tercihler.Kendi_ulusum.Iliski_Kontrol(Greece));
-        Assert.Equal(Diplomacy_Durum.Yok, Greece.Iliski_Kontrol(Tercihler.Kendi_ulusum));
+        Assert.Equal(Diplomacy_Durum.Yok, Tercihler.Kendi_ulusum.Iliski_Kontrol(iran));
+        Assert.Equal(Diplomacy_Durum.Yok, iran.Iliski_Kontrol(Tercihler.Kendi_ulusum));
         Assert.EndsWith("(inactive)", s.Show("CountrySelector", "text_ateskes_say"));
         Assert.Equal("active", s.Show("CountrySelector", "panel_saldir"));
         Assert.DoesNotContain("error", o);
