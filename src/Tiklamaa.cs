@@ -625,9 +625,9 @@ public class Tiklamaa : MonoBehaviour
 
         if (Tercihler.Kendi_ulusum.Iliski_Kontrol_Puan(target) == Diplomacy_Puan.eksi3)
         {
-            // Only the player's side is set to Savas here. The target's own relation entry is not
-            // changed in this method.
+            // Both sides are set to Savas, as every other war in the game does.
             Tercihler.Kendi_ulusum.Iliski_Duzeltme(target, Diplomacy_Durum.Savas);
+            target.Iliski_Duzeltme(Tercihler.Kendi_ulusum, Diplomacy_Durum.Savas);
             button_savas_baslat.interactable = false;
             button_dost_ol.interactable = false;
 
@@ -650,6 +650,8 @@ public class Tiklamaa : MonoBehaviour
             {
                 Tercihler.Kendi_ulusum.dostlar.Remove(target);
             }
+            target.Dusman_Ekle(Tercihler.Kendi_ulusum);
+            target.dostlar.Remove(Tercihler.Kendi_ulusum);
 
             // Declaring war costs public satisfaction through memnuniyet.
             memnuniyet.instance.Halk_Bes_Puan_Azalt();

@@ -297,8 +297,6 @@ public class panelBirlik : MonoBehaviour {
         dropdown.GetComponent<Dropdown>().value = 0;
         dropdown.GetComponent<Dropdown>().ClearOptions();
         dropdown.GetComponent<Dropdown>().AddOptions(ulke_list);
-        // Here the object name is "ulus" plus the nation's name, while the dropdown change handler
-        // looks up the bare name, so the two lookups do not use the same key.
         savas_acilacak_ulus = GameObject.Find("ulus" + ulke_list[dropdown.GetComponent<Dropdown>().value]).GetComponent<ulus>();
     }
     void Ulkeleri_Olustur()
@@ -312,7 +310,7 @@ public class panelBirlik : MonoBehaviour {
     public void Dropdown_Degisti_Savas_Teklifi()
     {
         int menuIndex = dropdown.GetComponent<Dropdown>().value;
-        savas_acilacak_ulus = GameObject.Find(ulke_list[menuIndex]).GetComponent<ulus>();
+        savas_acilacak_ulus = GameObject.Find("ulus" + ulke_list[menuIndex]).GetComponent<ulus>();
     }
     public void Savas_Teklifi_Yapildi()
     {
@@ -664,8 +662,6 @@ public class panelBirlik : MonoBehaviour {
             dropdownAttack.GetComponent<Dropdown>().value = 0;
             dropdownAttack.GetComponent<Dropdown>().ClearOptions();
             dropdownAttack.GetComponent<Dropdown>().AddOptions(ulke_list2);
-            // The same "ulus" prefix is used here, while Dropdown_Degisti_Savas_Teklifi2 looks up
-            // the bare name.
             savas_acilacak_ulus2 = GameObject.Find("ulus" + ulke_list2[dropdownAttack.GetComponent<Dropdown>().value]).GetComponent<ulus>();
         }
     }
@@ -693,7 +689,7 @@ public class panelBirlik : MonoBehaviour {
     public void Dropdown_Degisti_Savas_Teklifi2()
     {
         int menuIndex = dropdownAttack.GetComponent<Dropdown>().value;
-        savas_acilacak_ulus2 = GameObject.Find(ulke_list2[menuIndex]).GetComponent<ulus>();
+        savas_acilacak_ulus2 = GameObject.Find("ulus" + ulke_list2[menuIndex]).GetComponent<ulus>();
     }
     public void Beraber_Savas_Teklifi_Yapildi()
     {

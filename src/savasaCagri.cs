@@ -142,9 +142,9 @@ public class savasaCagri : MonoBehaviour {
     }
 
     private void Savas_Ilan_Ettir(int sira) {
-        // The row text must match a GameObject with a bolge component. War and the enemy and
-        // friend lists are updated on both sides, so the relation stays symmetric.
-        ulus hedefUlus = GameObject.Find(targets[sira].text).GetComponent<bolge>().bolgenin_ulusu;
+        // The row text names the nation object "ulus" plus the name (its capital may have another
+        // owner). War and the enemy and friend lists are updated on both sides.
+        ulus hedefUlus = GameObject.Find("ulus" + targets[sira].text).GetComponent<ulus>();
 
         secilen_ulus.Iliski_Duzeltme(hedefUlus, Diplomacy_Durum.Savas);
         hedefUlus.Iliski_Duzeltme(secilen_ulus, Diplomacy_Durum.Savas);
