@@ -269,7 +269,7 @@ public class CountrySelector : MonoBehaviour
             // Natural nations never get treaty, sabotage or aid options.
             if (bolge_.bolgenin_ulusu.ulus_naturalmi == false)
             {
-                if (Tercihler.Kendi_ulusum.Iliski_Kontrol(bolge_.bolgenin_ulusu) == Diplomacy_Durum.Yok && Siralama.instance.TurizmZamani == false)
+                if ((Tercihler.Kendi_ulusum.Iliski_Kontrol(bolge_.bolgenin_ulusu) == Diplomacy_Durum.Yok || Tercihler.Kendi_ulusum.Iliski_Kontrol(bolge_.bolgenin_ulusu) == Diplomacy_Durum.Savas) && Siralama.instance.TurizmZamani == false)
                 {
                     barisAnlasmasi.SetActive(true);
                     sabotaj.SetActive(true);
@@ -567,7 +567,7 @@ public class CountrySelector : MonoBehaviour
                 savas_baslat.interactable = true;
             }
             // At war: only the truce offer is shown.
-            if (Tercihler.Kendi_ulusum.Iliski_Kontrol(bolgee.bolgenin_ulusu) == Diplomacy_Durum.Yok)
+            if (Tercihler.Kendi_ulusum.Iliski_Kontrol(bolgee.bolgenin_ulusu) == Diplomacy_Durum.Yok || Tercihler.Kendi_ulusum.Iliski_Kontrol(bolgee.bolgenin_ulusu) == Diplomacy_Durum.Savas)
             {
                 savas_baslat.interactable = false;
                 dost_ol.interactable = false;
@@ -576,7 +576,7 @@ public class CountrySelector : MonoBehaviour
                 ateskes.interactable = true;
             }
             // A truce already offered cannot be offered twice.
-            if (Tercihler.Kendi_ulusum.Iliski_Kontrol(bolgee.bolgenin_ulusu) == Diplomacy_Durum.Yok && Tercihler.Kendi_ulusum.ateskes_teklif_edilenler.Contains(bolgee.bolgenin_ulusu))
+            if ((Tercihler.Kendi_ulusum.Iliski_Kontrol(bolgee.bolgenin_ulusu) == Diplomacy_Durum.Yok || Tercihler.Kendi_ulusum.Iliski_Kontrol(bolgee.bolgenin_ulusu) == Diplomacy_Durum.Savas) && Tercihler.Kendi_ulusum.ateskes_teklif_edilenler.Contains(bolgee.bolgenin_ulusu))
             {
                 savas_baslat.interactable = false;
                 dost_ol.gameObject.SetActive(false);

@@ -108,9 +108,11 @@ public class TurnTests : System.IDisposable
         Assert.Equal("Turkey", row.GetChild(0).GetComponent<Text>().text);
         Assert.Equal("Greece", row.GetChild(1).GetComponent<Text>().text);
         Assert.Equal(h.Sefer_Sonuc == 1 ? "Successful" : "Lost", row.GetChild(3).GetComponent<Text>().text);
-        // At war the attack is still offered.
+        // At war the attack, a ceasefire offer and paid peace are still offered.
         o += s.Run("click panelNews.Close", "map Greece");
         Assert.Equal("active", s.Show("CountrySelector", "panel_saldir"));
+        Assert.Equal("enabled", s.Show("CountrySelector", "ateskes"));
+        Assert.Equal("active", s.Show("CountrySelector", "barisAnlasmasi"));
         Assert.DoesNotContain("error", o);
     }
 
