@@ -6,41 +6,15 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class ComputerTests : System.IDisposable
+public class ComputerTests
 {
-    public void Dispose()
-    {
-        EngineHost.Run(() => UnityEngine.SceneManagement.SceneManager.LoadScene("Main"));
-        EngineHost.Settle();
-    }
-
-    static Session NewGame()
-    {
-        var s = new Session();
-        s.Run("click Menu.Play_Now", "set ulus_secim.dropdown Turkey", "click ulus_secim.Oyunu_Baslat", "wait 2",
-            "click Tiklamaa.FlytoCountry");
-        return s;
-    }
-
-    // A turn; a battle result panel that holds it (a computer attacked the player) is closed.
-    static string Turn(Session s)
-    {
-        string step = s.Show("Siralama", "text_step");
-        string o = s.Run("click Tiklamaa.Sonraki_Sira", "wait 3");
-        while (s.Show("panelSaldiriSonuc", "panel_hersey") == "active") o += s.Run("click panelSaldiriSonuc.Close", "wait 3");
-        Assert.NotEqual(step, s.Show("Siralama", "text_step"));
-        return o;
-    }
-
-    static ulus Ulus(string region) => GameObject.Find(region).GetComponent<bolge>().bolgenin_ulusu;
-
     static Transform Row(int i) => diplomasiCevapla.instance.panels[i].transform;
 
     // The player asks for a ceasefire, or for friendship; at the turn the nation answers with its
     // offer (type 1 or 0), which the player opens and accepts.
     static string Offer(Session s, string region, string ask, int child)
     {
-        string o = s.Run("map " + region, "click Tiklamaa." + ask) + Turn(s) + s.Run("click Tiklamaa.My_Diplomasiler");
+        string o = s.Run("map " + region, "click Tiklamaa." + ask) + s.Turn() + s.Run("click Tiklamaa.My_Diplomasiler");
         Assert.Equal("active", s.Show("panelControl", "p_my_diplomasi_cevap"));
         Assert.True(Row(0).GetChild(child).gameObject.activeSelf);
         Assert.Equal(region, Row(0).GetChild(2).GetComponent<Text>().text);
@@ -50,11 +24,11 @@ public class ComputerTests : System.IDisposable
     [Fact]
     public void G21_ComputerNationsFightEachOther()
     {
-        var s = NewGame();
+        var s = Session.NewGame("Turkey");
         ulus ben = Tercihler.Kendi_ulusum;
         var sahip = Tercihler.butun_bolgeler.ToDictionary(b => b, b => b.bolgenin_ulusu);
         string o = "";
-        for (int i = 0; i < 4; i++) o += Turn(s);
+        for (int i = 0; i < 4; i++) o += s.Turn();
 
         Haber h = Haberler.instance.haberler.First(x => x.Kim.bolgenin_ulusu != ben && sahip[x.Nereye] != ben);
         Assert.Contains(Tercihler.butun_bolgeler, b => b.bolgenin_ulusu != sahip[b] && sahip[b] != ben);
@@ -72,8 +46,8 @@ public class ComputerTests : System.IDisposable
     [Fact]
     public void G15_OffersAccepted()
     {
-        var s = NewGame();
-        ulus ben = Tercihler.Kendi_ulusum, japan = Ulus("Japan");
+        var s = Session.NewGame("Turkey");
+        ulus ben = Tercihler.Kendi_ulusum, japan = Session.Nation("Japan");
         string o = s.Run("map Japan");
         Assert.Equal("enabled", s.Show("CountrySelector", "ateskes").Split(' ')[0]);
         Assert.Empty(GelenDiplomasiler.instance.gelendiplomasi_listesi);
@@ -96,9 +70,9 @@ public class ComputerTests : System.IDisposable
     [Fact]
     public void G15_OfferRefusedAndThenNoMore()
     {
-        var s = NewGame();
-        ulus ben = Tercihler.Kendi_ulusum, iceland = Ulus("Iceland");
-        string o = s.Run("map Iceland", "click Tiklamaa.Ateskes_Teklif_Et") + Turn(s);
+        var s = Session.NewGame("Turkey");
+        ulus ben = Tercihler.Kendi_ulusum, iceland = Session.Nation("Iceland");
+        string o = s.Run("map Iceland", "click Tiklamaa.Ateskes_Teklif_Et") + s.Turn();
         o += s.Run("click Tiklamaa.My_Diplomasiler", "click diplomasiCevapla.Red_Et 0");
         Assert.Empty(GelenDiplomasiler.instance.gelendiplomasi_listesi);
         Assert.False(Row(0).GetChild(1).gameObject.activeSelf);
@@ -108,7 +82,7 @@ public class ComputerTests : System.IDisposable
         // Asked again, Iceland (now below notr) drops the request without an offer.
         o += s.Run("click diplomasiCevapla.Close", "map Iceland");
         Assert.Equal("enabled", s.Show("CountrySelector", "ateskes").Split(' ')[0]);
-        o += s.Run("click Tiklamaa.Ateskes_Teklif_Et") + Turn(s);
+        o += s.Run("click Tiklamaa.Ateskes_Teklif_Et") + s.Turn();
         Assert.Empty(GelenDiplomasiler.instance.gelendiplomasi_listesi);
         Assert.Empty(ben.ateskes_teklif_edilenler);
         Assert.DoesNotContain("error", o);
@@ -117,19 +91,19 @@ public class ComputerTests : System.IDisposable
     [Fact]
     public void G16_GrantFromAnAlly()
     {
-        var s = NewGame();
-        ulus ben = Tercihler.Kendi_ulusum, japan = Ulus("Japan");
+        var s = Session.NewGame("Turkey");
+        ulus ben = Tercihler.Kendi_ulusum, japan = Session.Nation("Japan");
         string o = Offer(s, "Japan", "Ateskes_Teklif_Et", 1) + Offer(s, "Japan", "Dostluk_istegi_yolla", 0);
         // Japan's regions' income comes first, then a tenth of its money is sent.
         int jm = japan.ulus_money + japan.ulusun_bolgeleri.Sum(b => b.bolge_geliri);
-        o += Turn(s);
+        o += s.Turn();
         Hibe h = Hibeler.instance.hibe_listesi.Single();
         Assert.Equal(japan, h.Kim);
         Assert.Equal(jm / 10, h.HibeMiktari);
         Assert.Equal("inactive", s.Show("panelControl", "p_hibe"));
 
         // The grants button shows from step 7.
-        while (s.Show("Siralama", "text_step") != "\"7\"") o += Turn(s);
+        while (s.Show("Siralama", "text_step") != "\"7\"") o += s.Turn();
         Assert.Equal("active", s.Show("panelControl", "p_hibe"));
         Assert.Single(Hibeler.instance.hibe_listesi);
         o += s.Run("click Tiklamaa.Hibeleri_Topla", "click benimHibelerim.Hibeler_Ac");
@@ -148,7 +122,7 @@ public class ComputerTests : System.IDisposable
         Assert.Empty(Hibeler.instance.hibe_listesi);
 
         // The next grant is kept whole: the score falls back a step and Japan counts a turn.
-        o += Turn(s);
+        o += s.Turn();
         money = ben.ulus_money;
         grant = Hibeler.instance.hibe_listesi.Single().HibeMiktari;
         o += s.Run("click Tiklamaa.Hibeleri_Topla", "click benimHibelerim.Hibeler_Ac", "click benimHibelerim.Hibeleri_Topla");

@@ -3,42 +3,11 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class DiplomacyTests : System.IDisposable
+public class DiplomacyTests
 {
-    // The player leaves to the menu, so the game's objects end before the next test starts.
-    public void Dispose()
-    {
-        EngineHost.Run(() => UnityEngine.SceneManagement.SceneManager.LoadScene("Main"));
-        EngineHost.Settle();
-    }
-
-    static Session NewGame(string nation, params string[] settings)
-    {
-        var s = new Session();
-        s.Run(settings);
-        s.Run("click Menu.Play_Now", "set ulus_secim.dropdown " + nation, "click ulus_secim.Oyunu_Baslat", "wait 2",
-            "click Tiklamaa.FlytoCountry");
-        return s;
-    }
-
-    static Session Sandbox() => NewGame("Turkey", "set Menu.toggleButton_sandbox 1");
-
-    // A battle with the player holds the turn on its result panel until the player closes it.
-    static string Turn(Session s)
-    {
-        string o = s.Run("click Tiklamaa.Sonraki_Sira", "wait 3");
-        for (int i = 0; i < 10 && Oyunn.Oyun_Modu == Oyun_Modları.Sira; i++)
-        {
-            o += s.Run(Time.timeScale == 0 ? "click panelSaldiriSonuc.Close" : "wait 3");
-        }
-        return o;
-    }
+    static Session Sandbox() => Session.NewGame("Turkey", "set Menu.toggleButton_sandbox 1");
 
     static ulus Ben => Tercihler.Kendi_ulusum;
-
-    static ulus Ulus(string region) => GameObject.Find(region).GetComponent<bolge>().bolgenin_ulusu;
-
-    static int Piyade(string region) => GameObject.Find(region).GetComponent<piyade>().bolgenin_piyade_sayisi;
 
     // Peace with the owner of the region, paid from the enemy panel.
     static string Peace(Session s, string region) =>
@@ -60,7 +29,7 @@ public class DiplomacyTests : System.IDisposable
     public void G14_FriendshipAndCeasefireOffers()
     {
         var s = Sandbox();
-        ulus greece = Ulus("Greece"), bulgaria = Ulus("Bulgaria");
+        ulus greece = Session.Nation("Greece"), bulgaria = Session.Nation("Bulgaria");
         string o = s.Run("map Greece", "click Tiklamaa.Dusmanla_Baris", "click dusmanlaBaris.Button_Ateskes_Tiklandi", "map Greece");
         Assert.Equal(Diplomacy_Durum.Ateskes, greece.Iliski_Kontrol(Ben));
         Assert.Equal("enabled", s.Show("CountrySelector", "dost_ol"));
@@ -80,7 +49,7 @@ public class DiplomacyTests : System.IDisposable
     public void G14_PaidPeaceThenWarStepsDownToEksi3()
     {
         var s = Sandbox();
-        ulus greece = Ulus("Greece");
+        ulus greece = Session.Nation("Greece");
         int money = Ben.ulus_money, theirs = greece.ulus_money;
         string o = s.Run("map Greece", "click Tiklamaa.Dusmanla_Baris");
         int price = int.Parse(s.Show("dusmanlaBaris", "money_baris").Trim('"', '$', ' ').Replace(".", ""));
@@ -111,8 +80,8 @@ public class DiplomacyTests : System.IDisposable
     [Fact]
     public void G14_PeaceWithoutTheMoneyIsBoughtWithGold()
     {
-        var s = NewGame("Turkey");
-        ulus greece = Ulus("Greece");
+        var s = Session.NewGame("Turkey");
+        ulus greece = Session.Nation("Greece");
         int gold = PlayerPrefs.GetInt("Kasam");
         string o = s.Run("map Greece", "click Tiklamaa.Dusmanla_Baris");
         Assert.Equal("active disabled", s.Show("dusmanlaBaris", "button_baris"));
@@ -130,7 +99,7 @@ public class DiplomacyTests : System.IDisposable
     public void G14_CallAFriendToWar()
     {
         var s = Sandbox();
-        ulus greece = Ulus("Greece"), bulgaria = Ulus("Bulgaria");
+        ulus greece = Session.Nation("Greece"), bulgaria = Session.Nation("Bulgaria");
         string o = Peace(s, "Greece") + Peace(s, "Bulgaria") + War(s, "Bulgaria", 7);
         o += s.Run("map Greece");
         Assert.Equal("active", s.Show("CountrySelector", "anlasma"));
@@ -153,9 +122,9 @@ public class DiplomacyTests : System.IDisposable
     public void CallToWarOnAnEnemyWhoseCapitalFell()
     {
         var s = Sandbox();
-        ulus greece = Ulus("Greece"), bulgaria = Ulus("Bulgaria");
-        string o = BuildWarhead(s) + Strike(s, "Greece") + Turn(s);
-        Assert.Equal(Ben, Ulus("Greece"));
+        ulus greece = Session.Nation("Greece"), bulgaria = Session.Nation("Bulgaria");
+        string o = BuildWarhead(s) + Strike(s, "Greece") + s.Turn();
+        Assert.Equal(Ben, Session.Nation("Greece"));
         Assert.Contains(greece, Ben.ulusun_dusmanlari);
         o += Peace(s, "Bulgaria") + s.Run("map Bulgaria", "click Tiklamaa.Dostu_Savasa_Cagir");
         Assert.Equal("\"Greece\"", s.Show("savasaCagri", "targets[0]"));
@@ -169,7 +138,7 @@ public class DiplomacyTests : System.IDisposable
     public void G14_IndependenceForAnOwnRegion()
     {
         // Scenario 5 gives Sweden the region North Sweden beside its capital.
-        var s = NewGame("Sweden", "set Menu.toggleButtonS5 1");
+        var s = Session.NewGame("Sweden", "set Menu.toggleButtonS5 1");
         int money = Ben.ulus_money;
         string o = s.Run("map Sweden");
         Assert.Equal("inactive", s.Show("CountrySelector", "b_bagimsizlik"));
@@ -178,7 +147,7 @@ public class DiplomacyTests : System.IDisposable
         o += s.Run("click Tiklamaa.Bagimsizlik_Ver_Tiklandi");
         Assert.Equal("\"North Sweden\"", s.Show("Tiklamaa", "t_hedef_ulke"));
         o += s.Run("click Tiklamaa.Bagimsizligi_Ver");
-        ulus yeni = Ulus("North Sweden");
+        ulus yeni = Session.Nation("North Sweden");
         Assert.Equal("North Sweden", yeni.Isim);
         Assert.Equal(money + 400000, Ben.ulus_money);
         Assert.Single(Ben.ulusun_bolgeleri);
@@ -191,7 +160,7 @@ public class DiplomacyTests : System.IDisposable
     [Fact]
     public void G14_AllianceBoughtWithGold()
     {
-        var s = NewGame("Turkey");
+        var s = Session.NewGame("Turkey");
         ulus russia = GameObject.Find("ulusRussia").GetComponent<ulus>();
         int gold = PlayerPrefs.GetInt("Kasam");
         string o = s.Run("click Tiklamaa.Madenleri_Ac", "click madenler.Tab_Altin");
@@ -219,20 +188,20 @@ public class DiplomacyTests : System.IDisposable
             o += s.Run("map " + target, "click panelAttack.Attack_butonuna_basildi", "click panelAttack.Saldiracak_Bolgeye_Tiklandi 0",
                 "set panelAttack.slider_piyade_sayisi_belirle 1000", "click panelAttack.Saldiri_Onaylandi");
         }
-        o += Turn(s);
+        o += s.Turn();
         ulus russia = GameObject.Find("ulusRussia").GetComponent<ulus>();
         Assert.Contains(russia, Ben.ulusun_dusmanlari);
         o += s.Run("click Tiklamaa.Birlik_Ac", "click panelBirlik.Tab_Uyelere_Basildi");
         Assert.Equal("\"Iceland\"", s.Show("panelBirlik", "t_uye[1]"));
 
         // The offer is taken at random; one is made each turn until the members accept.
-        ulus iceland = Ulus("Iceland");
+        ulus iceland = Session.Nation("Iceland");
         for (int i = 0; i < 10 && iceland.Iliski_Kontrol(russia) != Diplomacy_Durum.Savas; i++)
         {
             o += s.Run("click panelBirlik.Tab_Teklife_Basildi", "click panelBirlik.Savas_Teklifine_Basildi", "set panelBirlik.dropdown 1",
                 "click panelBirlik.Savas_Teklifi_Yapildi", "wait 5", "click panelBirlik.Tab_Teklife_Basildi");
             Assert.Equal("disabled", s.Show("panelBirlik", "b_savasTeklifi"));
-            o += Turn(s);
+            o += s.Turn();
         }
         Assert.Equal(Diplomacy_Durum.Savas, iceland.Iliski_Kontrol(russia));
         Assert.Contains(iceland, russia.ulusun_dusmanlari);
@@ -243,19 +212,19 @@ public class DiplomacyTests : System.IDisposable
     public void G17_SpyingOncePerTurn()
     {
         var s = Sandbox();
-        ulus greece = Ulus("Greece");
+        ulus greece = Session.Nation("Greece");
         string o = s.Run("map Turkey", "click CountrySelector.BolgeUpgrade", "click panelUpgrade.Tab_Ordu", "click panelUpgrade.Up_Casus_Level",
             "click panelUpgrade.Up_Casus_Level", "click panelUpgrade.Up_Casus_Level", "click panelUpgrade.Close");
         int money = Ben.ulus_money;
         o += s.Run("map Greece", "click Tiklamaa.Casus_Gonder", "click Tiklamaa.Casusluk_Askeri");
         Assert.Equal("active", s.Show("CasusSonuc", "basarili"));
-        Assert.Equal("\"" + Piyade("Greece").ToString("N0").Replace(",", ".") + "\"", s.Show("CasusSonuc", "text_piyadesayisi"));
+        Assert.Equal("\"" + Session.Piyade("Greece").ToString("N0").Replace(",", ".") + "\"", s.Show("CasusSonuc", "text_piyadesayisi"));
         Assert.Equal(money - 1000, Ben.ulus_money);
         Assert.Equal(Diplomacy_Puan.eksi1, greece.Iliski_Kontrol_Puan(Ben));
         o += s.Run("click CasusSonuc.Close", "map Greece");
         Assert.Equal("active disabled", s.Show("CountrySelector", "casusGonder"));
 
-        o += Turn(s) + s.Run("map Greece");
+        o += s.Turn() + s.Run("map Greece");
         Assert.Equal("active enabled", s.Show("CountrySelector", "casusGonder"));
         o += s.Run("click Tiklamaa.Casus_Gonder", "click Tiklamaa.Casusluk_Resource");
         Assert.Equal("\"$" + greece.ulus_money.ToString("N0").Replace(",", ".") + "\"", s.Show("casusSonuclariKaynak", "text_ulusmoney"));
@@ -266,19 +235,19 @@ public class DiplomacyTests : System.IDisposable
     public void G17_SabotageOncePerTurn()
     {
         var s = Sandbox();
-        ulus greece = Ulus("Greece");
-        int money = Ben.ulus_money, theirs = greece.ulus_money, troops = Piyade("Greece");
+        ulus greece = Session.Nation("Greece");
+        int money = Ben.ulus_money, theirs = greece.ulus_money, troops = Session.Piyade("Greece");
         string o = s.Run("map Greece", "click Tiklamaa.Sabotaj_Panelini_Ac");
         Assert.Equal("active enabled", s.Show("sabotaj", "button2"));
         o += s.Run("click sabotaj.Hurricane_Saldiri_Yap", "wait 6");
         Assert.Equal(money - 450000, Ben.ulus_money);
         Assert.Equal(theirs - theirs * 15 / 100, greece.ulus_money);
-        Assert.Equal(troops - troops * 20 / 100, Piyade("Greece"));
+        Assert.Equal(troops - troops * 20 / 100, Session.Piyade("Greece"));
         Assert.Equal(Oyun_Modları.Sınır, Oyunn.Oyun_Modu);
         o += s.Run("click Tiklamaa.Sabotaj_Panelini_Ac");
         Assert.Equal("active disabled", s.Show("sabotaj", "button2"));
 
-        o += s.Run("click sabotaj.Close") + Turn(s);
+        o += s.Run("click sabotaj.Close") + s.Turn();
         Assert.Equal("false", s.Show("sabotaj", "bu_el_sabotaj_yapildimi"));
         Assert.DoesNotContain("error", o);
     }
@@ -287,7 +256,7 @@ public class DiplomacyTests : System.IDisposable
     public void G18_NuclearStrikeIsFoughtAtTheNextTurn()
     {
         var s = Sandbox();
-        ulus greece = Ulus("Greece");
+        ulus greece = Session.Nation("Greece");
         int money = Ben.ulus_money;
         string o = BuildWarhead(s);
         Assert.Equal(money - 2750000, Ben.ulus_money);
@@ -298,10 +267,10 @@ public class DiplomacyTests : System.IDisposable
         Assert.Equal(0, Ben.ulusun_nukleer_sayisi);
         // A capital of one star falls to the strike, emptied of every unit.
         Assert.Equal(1, greece.ulus_baskent_yildiz_sayisi);
-        o += Turn(s);
+        o += s.Turn();
         Assert.Equal("\"2\"", s.Show("Siralama", "text_step"));
-        Assert.Equal(Ben, Ulus("Greece"));
-        Assert.Equal(0, Piyade("Greece"));
+        Assert.Equal(Ben, Session.Nation("Greece"));
+        Assert.Equal(0, Session.Piyade("Greece"));
         Assert.Equal(1, Ben.ulus_kac_nukleer_atti);
         Assert.Equal("Greece", Haberler.instance.haberler.Single().Nereye.name);
         Assert.DoesNotContain("error", o);
@@ -310,7 +279,7 @@ public class DiplomacyTests : System.IDisposable
     [Fact]
     public void G18_NuclearNeedsMoneyAndAWarhead()
     {
-        var s = NewGame("Turkey");
+        var s = Session.NewGame("Turkey");
         string o = s.Run("map Greece", "click panelAttack.Attack_butonuna_basildi", "click panelAttack.Saldiracak_Bolgeye_Tiklandi 0");
         Assert.False(panelAttack.instance.nucleer_toggle.interactable);
         o += s.Run("click panelAttack.Close", "map Turkey", "click CountrySelector.BolgeUpgrade", "click panelUpgrade.Tab_Nukleer",

@@ -6,14 +6,10 @@ public class FactoryTests
 {
     static Session NewGame(bool sandbox)
     {
-        var s = new Session();
-        if (sandbox) s.Run("set Menu.toggleButton_sandbox true");
-        s.Run("click Menu.Play_Now", "set ulus_secim.dropdown Turkey", "click ulus_secim.Oyunu_Baslat", "wait 2",
-            "click Tiklamaa.FlytoCountry", "click fabrika.Fabrika_Ana_Sayfa_Ac");
+        var s = Session.NewGame("Turkey", sandbox ? new[] { "set Menu.toggleButton_sandbox true" } : new string[0]);
+        s.Run("click fabrika.Fabrika_Ana_Sayfa_Ac");
         return s;
     }
-
-    static int Piyade(string region) => GameObject.Find(region).GetComponent<piyade>().bolgenin_piyade_sayisi;
 
     [Fact]
     public void G10_BuildUpgradeSendAndSell()
@@ -21,13 +17,13 @@ public class FactoryTests
         var s = NewGame(true);
         var sf = silahFabrikasi.instance;
         ulus ben = Tercihler.Kendi_ulusum;
-        int money = ben.ulus_money, troops = Piyade("Turkey");
+        int money = ben.ulus_money, troops = Session.Piyade("Turkey");
         Assert.Equal("enabled", s.Show("fabrika", "fabrika_kur"));
 
         string o = s.Run("click fabrika.Fabrika_Kur", "click fabrika.Tab_Envanter", "click fabrika.Orduyu_Baskente_Gonder");
         Assert.Equal(1, sf.sfSeviye);
         Assert.Equal(money - 300000, ben.ulus_money);
-        Assert.Equal(troops + sf.sf_sg_piyadeSayisi[1], Piyade("Turkey"));
+        Assert.Equal(troops + sf.sf_sg_piyadeSayisi[1], Session.Piyade("Turkey"));
         Assert.Equal(0, sf.fabrika_mevcut_piyade + sf.fabrika_mevcut_tank + sf.fabrika_mevcut_jet);
 
         s.Run("click fabrika.Tab_Upgrade", "click fabrika.Upgrade_Et");
@@ -35,16 +31,16 @@ public class FactoryTests
         Assert.Equal(sf.sf_sg_piyadeSayisi[2], sf.fabrika_mevcut_piyade);
         Assert.True(sf.sf_sg_piyadeSayisi[2] > sf.sf_sg_piyadeSayisi[1]);
         o += s.Run("click fabrika.Tab_Envanter", "click fabrika.Orduyu_Esit_Dagit");
-        Assert.Equal(troops + sf.sf_sg_piyadeSayisi[1] + sf.sf_sg_piyadeSayisi[2], Piyade("Turkey"));
+        Assert.Equal(troops + sf.sf_sg_piyadeSayisi[1] + sf.sf_sg_piyadeSayisi[2], Session.Piyade("Turkey"));
         Assert.Equal(0, sf.fabrika_mevcut_piyade);
 
         o += s.Run("click fabrika.Tab_Upgrade", "click fabrika.Upgrade_Et", "click fabrika.Tab_Sell");
         string buyer = s.Show("fabrika", "dropdown").Split('"')[1];
         bolge hedef = GameObject.Find(buyer).GetComponent<bolge>();
-        int before = Piyade(buyer), price = int.Parse(s.Show("fabrika", "satis_fiyati")), mine = ben.ulus_money, theirs = hedef.bolgenin_ulusu.ulus_money;
+        int before = Session.Piyade(buyer), price = int.Parse(s.Show("fabrika", "satis_fiyati")), mine = ben.ulus_money, theirs = hedef.bolgenin_ulusu.ulus_money;
         Assert.True(price > 0);
         o += s.Run("click fabrika.Sell_Ordu");
-        Assert.Equal(before + sf.sf_sg_piyadeSayisi[3], Piyade(buyer));
+        Assert.Equal(before + sf.sf_sg_piyadeSayisi[3], Session.Piyade(buyer));
         Assert.Equal(mine + price, ben.ulus_money);
         Assert.Equal(theirs - price, hedef.bolgenin_ulusu.ulus_money);
         Assert.Equal(0, sf.fabrika_mevcut_piyade);

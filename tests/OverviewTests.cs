@@ -6,24 +6,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class OverviewTests : System.IDisposable
+public class OverviewTests
 {
-    // Back to the menu, so the game's objects end before the next test starts a program.
-    public void Dispose()
-    {
-        EngineHost.Run(() => UnityEngine.SceneManagement.SceneManager.LoadScene("Main"));
-        EngineHost.Settle();
-    }
-
-    static Session NewGame(string nation, params string[] settings)
-    {
-        var s = new Session();
-        s.Run(settings);
-        s.Run("click Menu.Play_Now", "set ulus_secim.dropdown " + nation, "click ulus_secim.Oyunu_Baslat", "wait 2",
-            "click Tiklamaa.FlytoCountry");
-        return s;
-    }
-
 
     static List<string> Scores() => Enumerable.Range(0, Scroll().content.transform.childCount).Select(i => string.Join("|",
         Enumerable.Range(0, 4).Select(k => Scroll().content.transform.GetChild(i).GetChild(k).GetComponent<Text>().text))).ToList();
@@ -47,7 +31,7 @@ public class OverviewTests : System.IDisposable
     [Fact]
     public void G2_CustomScenarioEditor()
     {
-        var s = NewGame("Turkey", "set Menu.toggleButtonSC 1", "set Menu.customSceneSlider 3");
+        var s = Session.NewGame("Turkey", "set Menu.toggleButtonSC 1", "set Menu.customSceneSlider 3");
         Assert.Equal("active", s.Show("panelControl", "p_editor"));
         Assert.Equal("\"3\"", s.Show("gameEditor", "t_ulus_sayisi"));
         string o = s.Run("map Greece", "map Bulgaria", "click gameEditor.Random_Sec");
@@ -74,7 +58,7 @@ public class OverviewTests : System.IDisposable
     [Fact]
     public void G2_OwnNationAndUnpickedRivalsLeaveStartDisabled()
     {
-        var s = NewGame("Turkey", "set Menu.toggleButtonSC 1", "set Menu.customSceneSlider 2");
+        var s = Session.NewGame("Turkey", "set Menu.toggleButtonSC 1", "set Menu.customSceneSlider 2");
         string o = s.Run("map Turkey");
         Assert.Equal("\"2\"", s.Show("gameEditor", "t_ulus_sayisi"));
         o += s.Run("map Greece", "map Bulgaria", "map Greece");
@@ -86,7 +70,7 @@ public class OverviewTests : System.IDisposable
     [Fact]
     public void G4_ScoresOverviewGameInfoAndRelations()
     {
-        var s = NewGame("Turkey");
+        var s = Session.NewGame("Turkey");
         string o = s.Run("click Tiklamaa.Puanlama_moduna_gec", "click Scroll.Nufusa_gore_sirala");
         var rows = Scores();
         Assert.Equal(Tercihler.butun_uluslar.Count(u => u.ulusun_bolgeleri.Count > 0), rows.Count);
@@ -125,7 +109,7 @@ public class OverviewTests : System.IDisposable
     [Fact]
     public void G4_SortingTwiceListsEachNationOnce()
     {
-        var s = NewGame("Turkey");
+        var s = Session.NewGame("Turkey");
         string o = s.Run("click Tiklamaa.Puanlama_moduna_gec", "click Scroll.Savunmaya_gore_sirala", "click Scroll.Savunmaya_gore_sirala");
         var rows = Scores();
         Assert.Equal(Tercihler.butun_uluslar.Count(u => u.ulusun_bolgeleri.Count > 0), rows.Count);
@@ -136,7 +120,7 @@ public class OverviewTests : System.IDisposable
     [Fact]
     public void G4_PopulationPastTheIntRangeIsShown()
     {
-        var s = NewGame("Turkey");
+        var s = Session.NewGame("Turkey");
         Region("India").bolge_nufusu = 2200000000f;
         string o = s.Run("click Tiklamaa.Puanlama_moduna_gec", "click Scroll.Nufusa_gore_sirala");
         Assert.Equal("1|India|2.200.000.000|1", Scores()[0]);
@@ -146,7 +130,7 @@ public class OverviewTests : System.IDisposable
     [Fact]
     public void G6_SupportToAnAllyAndBetweenOwnRegionsOncePerTurn()
     {
-        var s = NewGame("Russia");
+        var s = Session.NewGame("Russia");
         // East Russia is made an independent ally.
         string o = s.Run("map East Russia", "click Tiklamaa.Bagimsizlik_Ver_Tiklandi", "click Tiklamaa.Bagimsizligi_Ver");
         int middle = Tanks("Middle Russia"), east = Tanks("East Russia");
@@ -174,7 +158,7 @@ public class OverviewTests : System.IDisposable
     [Fact]
     public void G6_NothingChosenCannotBeSent()
     {
-        var s = NewGame("Russia");
+        var s = Session.NewGame("Russia");
         string o = s.Run("map West Russia", "click Tiklamaa.Destek_Butonuna_Basildi", "click panelDestek.Destekci_Bolgeye_Tiklandi 0");
         Assert.Equal("active disabled", s.Show("panelDestek", "b_saldir"));
         o += s.Run("set panelDestek.slider_tank_sayisi_belirle 10");
@@ -187,7 +171,7 @@ public class OverviewTests : System.IDisposable
     [Fact]
     public void G19_NewsAfterABattle()
     {
-        var s = NewGame("Turkey");
+        var s = Session.NewGame("Turkey");
         string o = s.Run("map Greece", "click panelAttack.Attack_butonuna_basildi", "click panelAttack.Saldiracak_Bolgeye_Tiklandi 0",
             "set panelAttack.slider_piyade_sayisi_belirle 300000", "click panelAttack.Saldiri_Onaylandi",
             "click Tiklamaa.Sonraki_Sira", "wait 10", "click panelSaldiriSonuc.Close", "wait 2");
@@ -212,7 +196,7 @@ public class OverviewTests : System.IDisposable
     [Fact]
     public void G19_NoNewsYetShowsEmptyLists()
     {
-        var s = NewGame("Turkey");
+        var s = Session.NewGame("Turkey");
         string o = s.Run("click Tiklamaa.Haberler_Tiklandi", "click panelNews.War_Genel");
         Assert.Equal("|||", News(0));
         o += s.Run("click panelNews.Diplomacy_Genel");

@@ -4,23 +4,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class ResourceTests : System.IDisposable
+public class ResourceTests
 {
-    // Back to the menu, so the game's objects end (and drop their mode listeners) before the next test.
-    public void Dispose()
-    {
-        EngineHost.Run(() => UnityEngine.SceneManagement.SceneManager.LoadScene("Main"));
-        EngineHost.Settle();
-    }
-
-    static Session NewGame()
-    {
-        var s = new Session();
-        s.Run("click Menu.Play_Now", "set ulus_secim.dropdown Turkey", "click ulus_secim.Oyunu_Baslat", "wait 2",
-            "click Tiklamaa.FlytoCountry");
-        return s;
-    }
-
     static ulus Me => Tercihler.Kendi_ulusum;
 
     static ulus Nation(string name) => Tercihler.butun_uluslar.First(u => u.Isim == name);
@@ -30,7 +15,7 @@ public class ResourceTests : System.IDisposable
     [Fact]
     public void G11_GrainUpgradeBuyAndSell()
     {
-        var s = NewGame();
+        var s = Session.NewGame("Turkey");
         int money = Me.ulus_money, grain = Me.ulusun_tahil_miktari, output = Me.ulusun_tahil_uretim_miktari;
         string o = s.Run("click tahil.Tahil_Ac", "click tahil.Tahil_Upgrade_Et");
         Assert.Equal(output + 10000, Me.ulusun_tahil_uretim_miktari);
@@ -63,7 +48,7 @@ public class ResourceTests : System.IDisposable
     [Fact]
     public void G11_OilUpgradeBuyAndSell()
     {
-        var s = NewGame();
+        var s = Session.NewGame("Turkey");
         int money = Me.ulus_money, oil = Me.ulusun_petrol_miktari, output = Me.ulusun_petrol_uretim_miktari;
         string o = s.Run("click petrol.Petrol_Ac", "click petrol.Petrol_Upgrade_Et");
         Assert.Equal(output + 50, Me.ulusun_petrol_uretim_miktari);
@@ -86,7 +71,7 @@ public class ResourceTests : System.IDisposable
     [Fact]
     public void G11_BlackMarketNeedsMoney()
     {
-        var s = NewGame();
+        var s = Session.NewGame("Turkey");
         int money = Me.ulus_money, grain = Me.ulusun_tahil_miktari;
         s.Run("click tahil.Tahil_Satin_Al_Tab", "set tahil.dropdown 9");
         Assert.Equal("\"$ 200.000\"", s.Show("tahil", "satin_alma_fiyati"));
@@ -99,7 +84,7 @@ public class ResourceTests : System.IDisposable
     [Fact]
     public void G12_GoldForMoneyAndOreThenTankLevel()
     {
-        var s = NewGame();
+        var s = Session.NewGame("Turkey");
         int money = Me.ulus_money;
         Assert.Equal(15, PlayerPrefs.GetInt("Kasam"));
         string o = s.Run("click Tiklamaa.Altina_Tiklandi", "set Tiklamaa.altin_slider 2", "click Tiklamaa.Altini_Yap",
@@ -125,7 +110,7 @@ public class ResourceTests : System.IDisposable
     [Fact]
     public void G12_UpgradeNeedsOre()
     {
-        var s = NewGame();
+        var s = Session.NewGame("Turkey");
         s.Run("click Tiklamaa.Madenleri_Ac", "click madenler.Tab_Upgrade");
         Assert.Equal("disabled", s.Show("madenler", "b_upgrade_jet"));
         Assert.Equal("enabled", s.Show("madenler", "b_jet_altin"));
@@ -134,7 +119,7 @@ public class ResourceTests : System.IDisposable
     [Fact]
     public void G13_TaxFestivalAndTourism()
     {
-        var s = NewGame();
+        var s = Session.NewGame("Turkey");
         string o = s.Run("click Tiklamaa.Toplu_Bilgilerimi_Ac", "click genelbilgiler.Guncelle");
         int income = genelbilgiler.instance.abgelir, money = Me.ulus_money;
         Assert.Single(Me.ulusun_bolgeleri);
@@ -165,7 +150,7 @@ public class ResourceTests : System.IDisposable
     [Fact]
     public void G13_FestivalNeedsMoney()
     {
-        var s = NewGame();
+        var s = Session.NewGame("Turkey");
         s.Run("click Tiklamaa.Halk_Memnuniyet_Bilgi_Ac");
         Assert.True(Me.ulus_money < 400000);
         Assert.Equal("disabled", s.Show("Tiklamaa", "b_festival"));
@@ -174,7 +159,7 @@ public class ResourceTests : System.IDisposable
     [Fact]
     public void G20_BonusCardForDiamonds()
     {
-        var s = NewGame();
+        var s = Session.NewGame("Turkey");
         Me.ulusun_elmas_sayisi = 100; // as won in battles
         var b = GameObject.Find("Turkey").GetComponent<bolge>();
         long Stock() => (long)Me.ulus_money + b.GetComponent<piyade>().bolgenin_piyade_sayisi + b.GetComponent<tank>().bolgenin_tank_sayisi
@@ -198,7 +183,7 @@ public class ResourceTests : System.IDisposable
     [Fact]
     public void G20_CardsNeedDiamonds()
     {
-        var s = NewGame();
+        var s = Session.NewGame("Turkey");
         s.Run("click panelBonus.Bonus_Al_Tiklandi");
         Assert.Equal(0, Me.ulusun_elmas_sayisi);
         Assert.Equal("disabled", s.Show("panelBonus", "cardButton1"));

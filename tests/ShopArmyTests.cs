@@ -4,15 +4,8 @@ using UnityEngine;
 using WorldMapStrategyKit;
 using Xunit;
 
-public class ShopArmyTests : System.IDisposable
+public class ShopArmyTests
 {
-    // Back to the menu, so the game's objects end before the next test starts a program.
-    public void Dispose()
-    {
-        EngineHost.Run(() => UnityEngine.SceneManagement.SceneManager.LoadScene("Main"));
-        EngineHost.Settle();
-    }
-
     static string Play(Session s) => s.Run("click Menu.Play_Now", "set ulus_secim.dropdown Turkey", "click ulus_secim.Oyunu_Baslat",
         "wait 2", "click Tiklamaa.FlytoCountry", "map Turkey");
 

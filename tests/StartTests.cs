@@ -6,16 +6,9 @@ using UnityEngine.UI;
 using WorldMapStrategyKit;
 using Xunit;
 
-public class StartTests : System.IDisposable
+public class StartTests
 {
     static readonly string[] NewGame = { "click Menu.Play_Now", "set ulus_secim.dropdown Turkey", "click ulus_secim.Oyunu_Baslat", "wait 2", "click Tiklamaa.FlytoCountry" };
-
-    // Back to the menu, so the game's objects end before the next test starts a program.
-    public void Dispose()
-    {
-        EngineHost.Run(() => UnityEngine.SceneManagement.SceneManager.LoadScene("Main"));
-        EngineHost.Settle();
-    }
 
     static Country Map(string country) => WMSK.instance.countries[WMSK.instance.GetCountryIndex(country)];
 

@@ -6,34 +6,9 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class TurnTests : System.IDisposable
+public class TurnTests
 {
-    // The player leaves to the menu, so the game's objects end (and drop their mode listeners)
-    // before the next test starts a program.
-    public void Dispose()
-    {
-        EngineHost.Run(() => UnityEngine.SceneManagement.SceneManager.LoadScene("Main"));
-        EngineHost.Settle();
-    }
-
-    static Session NewGame(params string[] settings)
-    {
-        var s = new Session();
-        s.Run(settings);
-        s.Run("click Menu.Play_Now", "set ulus_secim.dropdown Turkey", "click ulus_secim.Oyunu_Baslat", "wait 2",
-            "click Tiklamaa.FlytoCountry");
-        return s;
-    }
-
-    static string Turn(Session s) => s.Run("click Tiklamaa.Sonraki_Sira", "wait 3");
-
-    static int Number(string shown) => int.Parse(new string(shown.Where(char.IsDigit).ToArray()));
-
-    static int Piyade(string region) => GameObject.Find(region).GetComponent<piyade>().bolgenin_piyade_sayisi;
-
-    static ulus Greece => Nation("Greece");
-
-    static ulus Nation(string region) => GameObject.Find(region).GetComponent<bolge>().bolgenin_ulusu;
+    static ulus Greece => Session.Nation("Greece");
 
     // A paid ceasefire, bought from the enemy panel (sandbox money pays it).
     static string Ceasefire(Session s, string region = "Greece") => s.Run("map " + region, "click Tiklamaa.Dusmanla_Baris", "click dusmanlaBaris.Button_Ateskes_Tiklandi");
@@ -41,29 +16,29 @@ public class TurnTests : System.IDisposable
     [Fact]
     public void G21_NextTurn()
     {
-        var s = NewGame("set Menu.toggleButton_sandbox true");
+        var s = Session.NewGame("Turkey", "set Menu.toggleButton_sandbox true");
         string o = Ceasefire(s);
         o += s.Run("map Greece");
         Assert.Equal("\"7\"", s.Show("CountrySelector", "text_ateskes_say"));
         Assert.Equal("\"1\"", s.Show("Siralama", "text_step"));
         Assert.Equal("\"01.2020\"", s.Show("year", "t_year"));
         o += s.Run("click Tiklamaa.Toplu_Bilgilerimi_Ac");
-        int money = Number(s.Show("genelbilgiler", "toplam_para")), income = Number(s.Show("genelbilgiler", "adim_basi_gelir"));
-        int grain = Number(s.Show("genelbilgiler", "toplam_tahil")), grainIn = Number(s.Show("genelbilgiler", "adim_basi_tahilgeliri"));
-        int grainOut = Number(s.Show("genelbilgiler", "adim_basi_tahilgideri"));
-        int oil = Number(s.Show("genelbilgiler", "toplam_petrol")), oilIn = Number(s.Show("genelbilgiler", "adim_basi_petrol_geliri"));
+        int money = Session.Number(s.Show("genelbilgiler", "toplam_para")), income = Session.Number(s.Show("genelbilgiler", "adim_basi_gelir"));
+        int grain = Session.Number(s.Show("genelbilgiler", "toplam_tahil")), grainIn = Session.Number(s.Show("genelbilgiler", "adim_basi_tahilgeliri"));
+        int grainOut = Session.Number(s.Show("genelbilgiler", "adim_basi_tahilgideri"));
+        int oil = Session.Number(s.Show("genelbilgiler", "toplam_petrol")), oilIn = Session.Number(s.Show("genelbilgiler", "adim_basi_petrol_geliri"));
         Assert.True(income > 0 && grainOut > 0 && oilIn > 0);
         o += s.Run("click Tiklamaa.Toplu_Bilgilerimi_Kapat");
 
-        o += Turn(s);
+        o += s.Turn();
         Assert.Equal("\"2\"", s.Show("Siralama", "text_step"));
         Assert.Equal("\"02.2020\"", s.Show("year", "t_year"));
         Assert.Equal("active", s.Show("panelControl", "p_sirayla_oynat").Split(' ')[0]);
         Assert.Equal("inactive", s.Show("panelControl", "p_loading"));
         o += s.Run("click Tiklamaa.Toplu_Bilgilerimi_Ac");
-        Assert.Equal(money + income, Number(s.Show("genelbilgiler", "toplam_para")));
-        Assert.Equal(grain + grainIn - grainOut, Number(s.Show("genelbilgiler", "toplam_tahil")));
-        Assert.Equal(oil + oilIn, Number(s.Show("genelbilgiler", "toplam_petrol")));
+        Assert.Equal(money + income, Session.Number(s.Show("genelbilgiler", "toplam_para")));
+        Assert.Equal(grain + grainIn - grainOut, Session.Number(s.Show("genelbilgiler", "toplam_tahil")));
+        Assert.Equal(oil + oilIn, Session.Number(s.Show("genelbilgiler", "toplam_petrol")));
         o += s.Run("click Tiklamaa.Toplu_Bilgilerimi_Kapat", "map Greece");
         Assert.Equal("\"6\"", s.Show("CountrySelector", "text_ateskes_say"));
         Assert.DoesNotContain("error", o);
@@ -72,17 +47,17 @@ public class TurnTests : System.IDisposable
     [Fact]
     public void G5_AttackIsFoughtAtTheNextTurn()
     {
-        var s = NewGame();
+        var s = Session.NewGame("Turkey");
         ulus greece = Greece;
         Assert.Equal(Diplomacy_Durum.Yok, Tercihler.Kendi_ulusum.Iliski_Kontrol(greece));
         string o = s.Run("map Greece");
         Assert.Equal("active", s.Show("CountrySelector", "panel_saldir"));
-        int turkey = Piyade("Turkey"), defenders = Piyade("Greece");
+        int turkey = Session.Piyade("Turkey"), defenders = Session.Piyade("Greece");
         o += s.Run("click panelAttack.Attack_butonuna_basildi", "click panelAttack.Saldiracak_Bolgeye_Tiklandi 0",
             "set panelAttack.slider_piyade_sayisi_belirle 300000", "set panelAttack.slider_tank_sayisi_belirle 1000",
             "click panelAttack.Saldiri_Onaylandi");
-        Assert.Equal(turkey - 300000, Piyade("Turkey"));
-        Assert.Equal(defenders, Piyade("Greece"));
+        Assert.Equal(turkey - 300000, Session.Piyade("Turkey"));
+        Assert.Equal(defenders, Session.Piyade("Greece"));
 
         o += s.Run("click Tiklamaa.Sonraki_Sira", "wait 10");
         Assert.Equal("active", s.Show("panelSaldiriSonuc", "panel_hersey"));
@@ -90,7 +65,7 @@ public class TurnTests : System.IDisposable
         Assert.Equal("\"Turkey\"", s.Show("panelSaldiriSonuc", "saldiran_bolge"));
         Assert.Equal("\"Greece\"", s.Show("panelSaldiriSonuc", "savunan_bolge"));
         Assert.Equal("\"300.000\"", s.Show("panelSaldiriSonuc", "saldiran_piyade"));
-        int lost = Number(s.Show("panelSaldiriSonuc", "saldiran_piyade_kayip")), killed = Number(s.Show("panelSaldiriSonuc", "savunan_piyade_kayip"));
+        int lost = Session.Number(s.Show("panelSaldiriSonuc", "saldiran_piyade_kayip")), killed = Session.Number(s.Show("panelSaldiriSonuc", "savunan_piyade_kayip"));
         Assert.True(lost > 0 && killed > 0);
         Assert.Equal("\"1\"", s.Show("Siralama", "text_step"));
 
@@ -98,8 +73,8 @@ public class TurnTests : System.IDisposable
         Assert.Equal("\"2\"", s.Show("Siralama", "text_step"));
         Assert.Equal(Diplomacy_Durum.Savas, Tercihler.Kendi_ulusum.Iliski_Kontrol(greece));
         Assert.Equal(greece, GameObject.Find("Greece").GetComponent<bolge>().bolgenin_ulusu);
-        Assert.Equal(turkey - lost, Piyade("Turkey"));
-        Assert.Equal(defenders - killed, Piyade("Greece"));
+        Assert.Equal(turkey - lost, Session.Piyade("Turkey"));
+        Assert.Equal(defenders - killed, Session.Piyade("Greece"));
         Haber h = Haberler.instance.haberler.Single();
         Assert.Equal("Greece", h.Nereye.name);
 
@@ -119,7 +94,7 @@ public class TurnTests : System.IDisposable
     [Fact]
     public void G9_LoanInstalmentAndPenalty()
     {
-        var s = NewGame();
+        var s = Session.NewGame("Turkey");
         banka b = banka.instance;
         string o = s.Run("click Tiklamaa.Banka_Geneli_Ac", "click banka.Banka_Kur", "click banka.Banka_Borc_Al",
             "set banka.slider_borc_miktari_belirle 100000", "click banka.Banka_Borc_Parayi_Al", "click banka.Banka_Borclar_Ac");
@@ -129,22 +104,22 @@ public class TurnTests : System.IDisposable
         o += s.Run("click banka.Close");
 
         // Three steps of grace; the first instalment is due at step 4 and is paid.
-        o += Turn(s) + Turn(s) + Turn(s);
+        o += s.Turn() + s.Turn() + s.Turn();
         o += s.Run("click Tiklamaa.Banka_Geneli_Ac", "click banka.Banka_Borclar_Ac");
         Assert.Equal("enabled", s.Show("banka", "b_taksit_ode"));
         int money = Tercihler.Kendi_ulusum.ulus_money;
         o += s.Run("click banka.Taksit_Ode", "click banka.Close");
         Assert.Equal(money - 11000, Tercihler.Kendi_ulusum.ulus_money);
         Assert.Equal(99000f, b.bankaya_borc_miktari);
-        o += Turn(s);
+        o += s.Turn();
         Assert.Equal("inactive", s.Show("panelControl", "p_banka_ceza"));
 
         // The instalment of step 5 is not paid: the turn stops on the penalty panel, which takes
         // 15% of the grain that the turn left.
         o += s.Run("click Tiklamaa.Toplu_Bilgilerimi_Ac");
-        int grain = Number(s.Show("genelbilgiler", "toplam_tahil")) + Number(s.Show("genelbilgiler", "adim_basi_tahilgeliri"))
-            - Number(s.Show("genelbilgiler", "adim_basi_tahilgideri"));
-        o += s.Run("click Tiklamaa.Toplu_Bilgilerimi_Kapat") + Turn(s);
+        int grain = Session.Number(s.Show("genelbilgiler", "toplam_tahil")) + Session.Number(s.Show("genelbilgiler", "adim_basi_tahilgeliri"))
+            - Session.Number(s.Show("genelbilgiler", "adim_basi_tahilgideri"));
+        o += s.Run("click Tiklamaa.Toplu_Bilgilerimi_Kapat") + s.Turn();
         Assert.Equal(1, b.kac_taksit_odemedi);
         Assert.Equal("active", s.Show("panelControl", "p_banka_ceza"));
         Assert.Equal("active", s.Show("bankaceza", "kimyasal"));
@@ -163,16 +138,16 @@ public class TurnTests : System.IDisposable
     [Fact]
     public void CeasefireEndsAtZero()
     {
-        var s = NewGame("set Menu.toggleButton_sandbox true");
-        ulus iran = Nation("Iran");
+        var s = Session.NewGame("Turkey", "set Menu.toggleButton_sandbox true");
+        ulus iran = Session.Nation("Iran");
         string o = Ceasefire(s, "Iran");
         Assert.Equal(Diplomacy_Durum.Ateskes, Tercihler.Kendi_ulusum.Iliski_Kontrol(iran));
-        for (int i = 0; i < 6; i++) o += Turn(s);
+        for (int i = 0; i < 6; i++) o += s.Turn();
         o += s.Run("map Iran");
         Assert.Equal("\"1\"", s.Show("CountrySelector", "text_ateskes_say"));
         Assert.Equal("inactive", s.Show("CountrySelector", "panel_saldir"));
 
-        o += Turn(s) + s.Run("map Iran");
+        o += s.Turn() + s.Run("map Iran");
         Assert.Empty(Ateskesler.instance.ateskes_listesi);
         Assert.Equal(Diplomacy_Durum.Yok, Tercihler.Kendi_ulusum.Iliski_Kontrol(iran));
         Assert.Equal(Diplomacy_Durum.Yok, iran.Iliski_Kontrol(Tercihler.Kendi_ulusum));
@@ -184,16 +159,16 @@ public class TurnTests : System.IDisposable
     [Fact]
     public void AttackOnANationInCeasefireIsCalledOff()
     {
-        var s = NewGame("set Menu.toggleButton_sandbox true");
-        int turkey = Piyade("Turkey"), defenders = Piyade("Greece");
+        var s = Session.NewGame("Turkey", "set Menu.toggleButton_sandbox true");
+        int turkey = Session.Piyade("Turkey"), defenders = Session.Piyade("Greece");
         string o = s.Run("map Greece", "click panelAttack.Attack_butonuna_basildi", "click panelAttack.Saldiracak_Bolgeye_Tiklandi 0",
             "set panelAttack.slider_piyade_sayisi_belirle 300000", "click panelAttack.Saldiri_Onaylandi");
         o += Ceasefire(s);
         o += s.Run("click Tiklamaa.Sonraki_Sira", "wait 10");
         Assert.Equal(1f, Time.timeScale);
         Assert.Equal("\"2\"", s.Show("Siralama", "text_step"));
-        Assert.Equal(turkey, Piyade("Turkey"));
-        Assert.Equal(defenders, Piyade("Greece"));
+        Assert.Equal(turkey, Session.Piyade("Turkey"));
+        Assert.Equal(defenders, Session.Piyade("Greece"));
         Assert.Empty(Haberler.instance.haberler);
         Assert.DoesNotContain("error", o);
     }
@@ -201,17 +176,17 @@ public class TurnTests : System.IDisposable
     [Fact]
     public void AutosaveEveryThirdStep()
     {
-        var s = NewGame("set Menu.toggleButton_auto true", "click Menu.Uc_Secildi");
+        var s = Session.NewGame("Turkey", "set Menu.toggleButton_auto true", "click Menu.Uc_Secildi");
         Assert.Equal(1, PlayerPrefs.GetInt("AutoSave"));
         string save = Path.Combine(s.DataFolder, "settings.txt");
-        string o = Turn(s);
+        string o = s.Turn();
         Assert.False(File.Exists(save));
-        o += Turn(s);
+        o += s.Turn();
         Assert.True(File.Exists(save));
         File.Delete(save);
-        o += Turn(s) + Turn(s);
+        o += s.Turn() + s.Turn();
         Assert.False(File.Exists(save));
-        o += Turn(s);
+        o += s.Turn();
         Assert.True(File.Exists(save));
         Assert.DoesNotContain("error", o);
     }
