@@ -131,6 +131,14 @@ public class ShopArmyTests
     }
 
     [Fact]
+    public void G7_ShipsAreSoldToACoastalRegion()
+    {
+        var s = Session.NewGame("Sweden");
+        s.Run("map Sweden", "click Tiklamaa.Ordu_Bilgi_Ac");
+        Assert.StartsWith("active", s.Show("panelOrduBilgi", "b_tasimaGemisi_1"));
+    }
+
+    [Fact]
     public void G7_SandboxPricesAndPacks()
     {
         var s = NewGame(true);
