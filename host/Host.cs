@@ -35,7 +35,12 @@ public static class Host
             switch (p[0])
             {
                 case "click": Click(arg); break;
-                case "map": EngineHost.Run(() => WMSK.instance.ClickCountry(arg)); break;
+                case "map":
+                    EngineHost.Run(() =>
+                    {
+                        if (!WMSK.instance.ClickCountry(arg)) EngineHost.Out.WriteLine("no country " + arg + " on the map");
+                    });
+                    break;
                 case "set": Set(arg); break;
                 case "wait": EngineHost.Wait(float.Parse(arg, CultureInfo.InvariantCulture)); return;
                 case "show": Show(arg); return;
