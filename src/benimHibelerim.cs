@@ -326,7 +326,7 @@ public class benimHibelerim : MonoBehaviour
     /// </summary>
     public void Ulkeler_Arasi_Puan_Yukselt(ulus kim, ulus kiminle)
     {
-        // yok rises to eksi2, not one step. arti3 is the cap and stays unchanged.
+        // yok (the floor, eksi3) rises one step to eksi2. arti3 is the cap and stays unchanged.
         if (kim.Iliski_Kontrol_Puan(kiminle) == Diplomacy_Puan.yok) //yok
         {
             kim.Iliski_Duzeltme_Puan(kiminle, Diplomacy_Puan.eksi2);
