@@ -65,18 +65,7 @@ public class ScrollSirala : System.IComparable
         }
         else
         {
-            // For equal amounts the result is a random 1 or -1, so ties come out in an
-            // unpredictable order from one sort to the next.
-            System.Random r = new System.Random();
-            int a = r.Next(0, 2);
-            if (a == 0)
-            {
-                return 1;
-            }
-            else
-            {
-                return -1;
-            }
+            return 0;
         }
     }
 

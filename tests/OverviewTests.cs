@@ -118,6 +118,15 @@ public class OverviewTests
     }
 
     [Fact]
+    public void G4_EqualAmountsSortWithoutError()
+    {
+        // Every nation starts with the same money; ties that compare at random fail a sort now and then.
+        var s = Session.NewGame("Turkey");
+        string o = s.Run(new[] { "click Tiklamaa.Puanlama_moduna_gec" }.Concat(Enumerable.Repeat("click Scroll.Ekonomiye_gore_sirala", 500)).ToArray());
+        Assert.DoesNotContain("error", o);
+    }
+
+    [Fact]
     public void G4_PopulationPastTheIntRangeIsShown()
     {
         var s = Session.NewGame("Turkey");
