@@ -69,7 +69,25 @@ public class Birlik : MonoBehaviour {
         hak_sayaci = 15;
     }
 
+    /// <summary>
+    /// One turn of the union: each pool grows by its rate and, when the counter runs out, the
+    /// right passes to the next member, round the list.
+    /// </summary>
     public void Adim_Kontrol() {
+        biriken_toplam_para += adim_basi_para;
+        biriken_toplam_tahil += adim_basi_tahil;
+        biriken_toplam_petrol += adim_basi_petrol;
+        biriken_toplam_piyade += adim_basi_piyade;
+        biriken_toplam_tank += adim_basi_tank;
+        biriken_toplam_fatar += adim_basi_fatar;
+        biriken_toplam_helikopter += adim_basi_helikopter;
+        biriken_toplam_jet += adim_basi_jet;
 
+        hak_sayaci--;
+        if (hak_sayaci <= 0) {
+            siradaki_hak_id = (siradaki_hak_id + 1) % uyeler.Count;
+            siradaki_hak = uyeler[siradaki_hak_id];
+            hak_sayaci = 15;
+        }
     }
 }
