@@ -1225,8 +1225,8 @@ public class Tiklamaa : MonoBehaviour
         // the minimum ends up above the maximum.
         hibe_mik = 1001;
         t_hibemiktari.text = "$ " + ExtensionMethod.formatStringWithDot(hibe_mik.ToString());
-        hibe_slider.maxValue = max_hibe;
         hibe_slider.minValue = hibe_mik;
+        hibe_slider.maxValue = max_hibe;
     }
 
     /// <summary>
@@ -1250,8 +1250,8 @@ public class Tiklamaa : MonoBehaviour
         t_maxHibe.text = "$ " + ExtensionMethod.formatStringWithDot(max_hibe.ToString());
         hibe_mik = 1001;
         t_hibemiktari.text = "$ " + ExtensionMethod.formatStringWithDot(hibe_mik.ToString());
-        hibe_slider.maxValue = max_hibe;
         hibe_slider.minValue = hibe_mik;
+        hibe_slider.maxValue = max_hibe;
     }
 
     /// <summary>
