@@ -135,6 +135,7 @@ public class Siralama : MonoBehaviour
         panelMoney.Parayi_Guncelle();
         tahil.instance.Tahil_Miktari_Guncelle();
         petrol.instance.Petrol_Miktari_Guncelle();
+        Elmas.instance.Elmas_Sayisi_Kontrol();
     }
 
     /// <summary>

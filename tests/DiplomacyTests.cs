@@ -18,10 +18,10 @@ public class DiplomacyTests
         s.Run(new[] { "map " + region }.Concat(Enumerable.Repeat("click Tiklamaa.Savas_ilan_et", presses)).ToArray());
 
     // Ten levels of the nuclear programme make one warhead.
-    static string BuildWarhead(Session s) =>
+    internal static string BuildWarhead(Session s) =>
         s.Run(new[] { "click nuclear.nuclear_level_up_ac" }.Concat(Enumerable.Repeat("click nuclear.Level_Atla", 10)).ToArray());
 
-    static string Strike(Session s, string region) =>
+    internal static string Strike(Session s, string region) =>
         s.Run("map " + region, "click panelAttack.Attack_butonuna_basildi", "click panelAttack.Saldiracak_Bolgeye_Tiklandi 0",
             "set panelAttack.nucleer_toggle 1", "click panelAttack.Saldiri_Onaylandi");
 
@@ -92,6 +92,20 @@ public class DiplomacyTests
         Assert.Equal(gold - price, PlayerPrefs.GetInt("Kasam"));
         Assert.Equal(Diplomacy_Durum.Baris, Ben.Iliski_Kontrol(greece));
         Assert.Contains(Ben, greece.dostlar);
+        Assert.DoesNotContain("error", o);
+    }
+
+    [Fact]
+    public void G14_PaidPeaceAtWarHasItsPrice()
+    {
+        var s = Sandbox();
+        ulus greece = Session.Nation("Greece");
+        string o = War(s, "Greece", 4) + s.Run("map Greece", "click Tiklamaa.Dusmanla_Baris");
+        Assert.Equal(Diplomacy_Durum.Savas, Ben.Iliski_Kontrol(greece));
+        int money = Ben.ulus_money, price = Session.Number(s.Show("dusmanlaBaris", "money_baris"));
+        o += s.Run("click dusmanlaBaris.Button_Baris_Tiklandi");
+        Assert.Equal(money - price, Ben.ulus_money);
+        Assert.Equal(Diplomacy_Durum.Baris, Ben.Iliski_Kontrol(greece));
         Assert.DoesNotContain("error", o);
     }
 
@@ -205,6 +219,30 @@ public class DiplomacyTests
         }
         Assert.Equal(Diplomacy_Durum.Savas, iceland.Iliski_Kontrol(russia));
         Assert.Contains(iceland, russia.ulusun_dusmanlari);
+        Assert.DoesNotContain("error", o);
+    }
+
+    [Fact]
+    public void G14_UnionPoolAndItsRightPassOn()
+    {
+        var s = new Session();
+        string o = s.Run("click Menu.Play_Now", "set ulus_secim.toggle_birlik 1", "set ulus_secim.dropdown Iceland", "click ulus_secim.Oyunu_Baslat",
+            "wait 2", "click Tiklamaa.FlytoCountry");
+        for (int i = 0; i < 3; i++) o += s.Turn();
+        o += s.Run("click Tiklamaa.Birlik_Ac", "click panelBirlik.Tab_Toplananlara_Basildi");
+        Assert.Equal("\"$90.000\"", s.Show("panelBirlik", "t_toplanan_para"));
+        o += s.Run("click panelBirlik.Tab_AktifUlusa_Basildi");
+        Assert.Equal("\"Denmark\"", s.Show("panelBirlik", "t_aktifUlus"));
+        Assert.Equal("\"12\"", s.Show("panelBirlik", "t_kalanAdim"));
+
+        // After fifteen turns the right passes from Denmark to the next member, who takes the pool.
+        for (int i = 3; i < 15; i++) o += s.Turn();
+        o += s.Run("click panelBirlik.Tab_AktifUlusa_Basildi");
+        Assert.Equal("\"Iceland\"", s.Show("panelBirlik", "t_aktifUlus"));
+        Assert.Equal("\"15\"", s.Show("panelBirlik", "t_kalanAdim"));
+        int money = Ben.ulus_money;
+        o += s.Run("click panelBirlik.Back_To_Tab", "click panelBirlik.Tab_Kullana_Basildi", "click panelBirlik.Kullan_Paraya_Basildi");
+        Assert.Equal(money + 15 * 30000, Ben.ulus_money);
         Assert.DoesNotContain("error", o);
     }
 

@@ -181,6 +181,17 @@ public class ResourceTests
     }
 
     [Fact]
+    public void G20_DiamondsWonInBattleAreShownAfterTheTurn()
+    {
+        var s = Session.NewGame("Turkey", "set Menu.toggleButton_sandbox 1");
+        string o = DiplomacyTests.BuildWarhead(s) + DiplomacyTests.Strike(s, "Greece") + s.Turn();
+        Assert.Equal(Me, Session.Nation("Greece"));
+        Assert.True(Me.ulusun_elmas_sayisi > 0);
+        Assert.Equal("\"" + Me.ulusun_elmas_sayisi + "\"", s.Show("Elmas", "elmas_sayisi_text"));
+        Assert.DoesNotContain("error", o);
+    }
+
+    [Fact]
     public void G20_CardsNeedDiamonds()
     {
         var s = Session.NewGame("Turkey");
