@@ -1,5 +1,5 @@
 // The engine's part of a player's session: the command language of the host (click, map, set,
-// wait, show) over the scenes that Scenes registers.
+// gui, wait, show) over the scenes that Scenes registers.
 using System;
 using System.Collections;
 using System.Globalization;
@@ -42,6 +42,7 @@ public static class Host
                     });
                     break;
                 case "set": Set(arg); break;
+                case "gui": GUI.pressed = arg; EngineHost.Frame(); GUI.pressed = null; break;
                 case "wait": EngineHost.Wait(float.Parse(arg, CultureInfo.InvariantCulture)); return;
                 case "show": Show(arg); return;
                 default: EngineHost.Out.WriteLine("unknown command: " + p[0]); return;

@@ -1,5 +1,6 @@
 // Jobs M2 (flags shop), M3 (rank banners and xp), M8 (graphics and sound settings), G7 (buying
 // units for a region) and G8 (region upgrades).
+using System.Linq;
 using UnityEngine;
 using WorldMapStrategyKit;
 using Xunit;
@@ -103,6 +104,23 @@ public class ShopArmyTests
     }
 
     [Fact]
+    public void M8_MapOptionsPanel()
+    {
+        var s = NewGame(false);
+        var picker = GameObject.Find("OzelliklerGenel").GetComponent<ColorPicker>();
+        bool names = WMSK.instance.showCountryNames;
+        string o = s.Run("click Tiklamaa.Ayarlari_Ac", "gui Toggle Labels", "wait 1");
+        Assert.Equal(!names, WMSK.instance.showCountryNames);
+        o += s.Run("gui Change Color");
+        Assert.True(picker.showPicker);
+        o += s.Run("gui Close");
+        Assert.Equal("false", s.Show("OzelliklerGenel", "showGUI"));
+        Assert.False(picker.showPicker);
+        Assert.Equal(Oyun_Modları.Sınır, Oyunn.Oyun_Modu);
+        Assert.DoesNotContain("error", o);
+    }
+
+    [Fact]
     public void M8_NextSongKeepsMusicOff()
     {
         var s = NewGame(false);
@@ -125,6 +143,7 @@ public class ShopArmyTests
         Assert.Equal(100000 - fiyatlar.fiyat_piyade[0], Tercihler.Kendi_ulusum.ulus_money);
         Assert.Equal(troops + 10000, Turkey.GetComponent<piyade>().bolgenin_piyade_sayisi);
         Assert.Equal("\"70.000\"", s.Show("panelOrduBilgi", "para"));
+        Assert.Equal("\"70.000\"", s.Show("panelMoney", "textMoney"));
         // 70.000 left: the 75.000 pack cannot be bought any more.
         Assert.Equal("active disabled", s.Show("panelOrduBilgi", "b_piyade_10k"));
         Assert.DoesNotContain("error", o);
@@ -171,6 +190,9 @@ public class ShopArmyTests
         Assert.Equal("\"5.000\"", s.Show("panelUpgrade", "t_levelBasiAsker"));
         Assert.Equal("\"1\"", s.Show("panelUpgrade", "level_text"));
         Assert.Equal(money - 10000 - 30000 - 10000 - 20000 - 250000 - 50000, Tercihler.Kendi_ulusum.ulus_money);
+        // Nine more levels make a warhead, shown on the main screen when the panel closes.
+        o += s.Run(Enumerable.Repeat("click panelUpgrade.Level_Atla", 9).Append("click panelUpgrade.Close").ToArray());
+        Assert.Equal("\"1\"", s.Show("Tiklamaa", "nukleer_sayisi_text"));
         Assert.DoesNotContain("error", o);
     }
 

@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine, UnityEngine.Audio, UnityEngine.SocialPlatforms):
 // PlayerPrefs kept in a file of the data folder, Application, Screen, Input (nothing pressed),
-// quality settings, Resources (blank placeholders for missing art), immediate-mode GUI (no
-// clicks), the Android bridge (does nothing) and the social platform (never signs in).
+// quality settings, Resources (blank placeholders for missing art), immediate-mode GUI (pressed
+// only by the host's `gui` command), the Android bridge (does nothing) and the social platform (never signs in).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -157,12 +157,13 @@ namespace UnityEngine
         }
     }
 
-    // Drawn nowhere; the host never clicks an immediate-mode control.
+    // Drawn nowhere; during one frame the host may press the control whose label is `pressed`.
     public static class GUI
     {
         public static Color backgroundColor = Color.white;
-        public static bool Button(Rect position, string text, GUIStyle style) => false;
-        public static bool Toggle(Rect position, bool value, string text) => value;
+        public static string pressed;
+        public static bool Button(Rect position, string text, GUIStyle style) => text.Trim() == pressed;
+        public static bool Toggle(Rect position, bool value, string text) => text.Trim() == pressed ? !value : value;
     }
 
     public class AndroidJavaObject
