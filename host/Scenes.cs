@@ -80,11 +80,18 @@ public static class Scenes
         // The menu opens on p_anaMenu; the other panels open from its buttons.
         foreach (string p in new[] { "p_scenes", "p_Language", "p_Settings", "p_about", "p_banner", "whatisBanner" })
             typeof(Menu).GetField(p).SetValue(m, Obj(p, false));
-        GameObject T(string n, Action a) => W<Toggle>(n, a).gameObject;
-        m.toggleButton = T("toggleButton", m.MusicChange);
-        m.toggleButton_auto = T("toggleButton_auto", m.AutoSaveChange);
-        m.toggleButton_sandbox = T("toggleButton_sandbox", m.SandboxChange);
-        m.toggleButton_ulkeadi = T("toggleButton_ulkeadi", m.UlkeAdiManuelChange);
+        // The music, autosave, sandbox and own name toggles are on in the scene, as a Unity Toggle is.
+        GameObject T(string n, Action a, bool on = false)
+        {
+            var t = Add<Toggle>(n);
+            t.isOn = on;
+            t.onValueChanged.AddListener(_ => a());
+            return t.gameObject;
+        }
+        m.toggleButton = T("toggleButton", m.MusicChange, true);
+        m.toggleButton_auto = T("toggleButton_auto", m.AutoSaveChange, true);
+        m.toggleButton_sandbox = T("toggleButton_sandbox", m.SandboxChange, true);
+        m.toggleButton_ulkeadi = T("toggleButton_ulkeadi", m.UlkeAdiManuelChange, true);
         m.toggleButtonS1 = T("toggleButtonS1", m.Scene_Bir_Secildi);
         m.toggleButtonS2 = T("toggleButtonS2", m.Scene_Iki_Secildi);
         m.toggleButtonS3 = T("toggleButtonS3", m.Scene_Uc_Secildi);
@@ -175,7 +182,8 @@ public static class Scenes
         foreach (string n in new[] { "p_fly", "p_pause", "p_sirayla_oynat", "textload" }) H(n, n == "textload", typeof(Button));
         var money = Panel<panelMoney>("p_money", true);
         Obj("money0").transform.parent = money.transform;
-        Obj("money1", true, typeof(Text)).transform.parent = money.transform;
+        var topMoney = Obj("money1", true, typeof(Text));
+        topMoney.transform.parent = money.transform;
         Panel<year>("p_year", true);
         var destek = Panel<panelDestek>("panel_destek");
         destek.pan = new GameObject[16];
@@ -187,13 +195,14 @@ public static class Scenes
         destek.slider_helikopter_sayisi_belirle = S("destek_helikopter", destek.slider_helikopter_sayisi_change);
         destek.slider_jet_sayisi_belirle = S("destek_jet", destek.slider_jet_sayisi_change);
         destek.slider_tasimaGemisi_sayisi_belirle = S("destek_tasimaGemisi", destek.slider_tasimaGemisi_sayisi_change);
-        Panel<panelOrduBilgi>("panel_ordu_bilgi");
+        // The balance shows in the top bar as well.
+        Panel<panelOrduBilgi>("panel_ordu_bilgi").ulus_money = topMoney.GetComponent<Text>();
         var upgrade = Panel<panelUpgrade>("p_upgrade");
         upgrade.p_upgrade = upgrade.gameObject;
         upgrade.sivilAktiflik = W<Toggle>("sivilAktiflik", upgrade.sivilAktiflik_Change);
         Panel<panelIliskiDurumu>("panel_iliski");
-        Panel<CasusSonuc>("panel_casus_sonuc");
-        Panel<casusSonuclariKaynak>("panel_casus_sonuc_resource");
+        Hidden(Panel<CasusSonuc>("panel_casus_sonuc"), "basarili", "basarisiz");
+        Hidden(Panel<casusSonuclariKaynak>("panel_casus_sonuc_resource"), "basarili_kaynak", "basarisiz_kaynak");
         Panel<diplomasiCevapla>("p_my_diplomasi_cevap").panels = new GameObject[6];
         var cagri = Panel<savasaCagri>("p_savasaCagri");
         cagri.targets = new Text[4];
@@ -228,6 +237,7 @@ public static class Scenes
         bs.birlikAdlari = new Text[14];
         bs.togs = Enumerable.Range(0, 10).Select(i => W<Toggle>("birlik_tog" + i, () => bs.Edit_Toggle_Degisti(i))).ToArray();
         bs.texts = new Text[10];
+        Hidden(bs, "p_birlikEdit");
         if (tut)
         {
             // The tutorial's eight steps, of which the first shows when it opens.
@@ -288,6 +298,7 @@ public static class Scenes
         pa.slider_nakliyeUcagi_sayisi_belirle = S("attack_nakliyeUcagi", pa.slider_nakliyeUcagi_sayisi_change);
         pa.nucleer_toggle = W<Toggle>("nucleer_toggle", pa.nucleer_toggle_changed);
         pa.nucleer_toggle_denizalti = W<Toggle>("nucleer_toggle_denizalti", pa.nucleer_toggle_denizalti_changed);
+        Hidden(pa, "panel_important", "yetersiz_p_t");
         Add<CountrySelector>();
         Add<panelControl>();
         var tk = Add<Tiklamaa>();
@@ -330,5 +341,7 @@ public static class Scenes
                 if (!hud.TryGetValue(key, out var g)) g = H(key, comp, comp ? new[] { f.FieldType } : new Type[0]);
                 f.SetValue(c, comp ? g.GetComponent(f.FieldType) : g);
             }
+        // The upgrade panel's warhead count on the main screen.
+        upgrade.nukleer_sayisi_text_anaSayfa = hud["nukleer_sayisi_text"].GetComponent<Text>();
     }
 }

@@ -256,6 +256,7 @@ public class DiplomacyTests
         int money = Ben.ulus_money;
         o += s.Run("map Greece", "click Tiklamaa.Casus_Gonder", "click Tiklamaa.Casusluk_Askeri");
         Assert.Equal("active", s.Show("CasusSonuc", "basarili"));
+        Assert.Equal("inactive", s.Show("CasusSonuc", "basarisiz"));
         Assert.Equal("\"" + Session.Piyade("Greece").ToString("N0").Replace(",", ".") + "\"", s.Show("CasusSonuc", "text_piyadesayisi"));
         Assert.Equal(money - 1000, Ben.ulus_money);
         Assert.Equal(Diplomacy_Puan.eksi1, greece.Iliski_Kontrol_Puan(Ben));
@@ -266,6 +267,7 @@ public class DiplomacyTests
         Assert.Equal("active enabled", s.Show("CountrySelector", "casusGonder"));
         o += s.Run("click Tiklamaa.Casus_Gonder", "click Tiklamaa.Casusluk_Resource");
         Assert.Equal("\"$" + greece.ulus_money.ToString("N0").Replace(",", ".") + "\"", s.Show("casusSonuclariKaynak", "text_ulusmoney"));
+        Assert.Equal("inactive", s.Show("casusSonuclariKaynak", "basarisiz_kaynak"));
         Assert.DoesNotContain("error", o);
     }
 

@@ -44,6 +44,17 @@ public class StartTests
         Assert.DoesNotContain("error", o);
     }
 
+    // With music, autosave, own name and sandbox stored off, the first change in the menu is kept.
+    [Fact]
+    public void M1_SandboxSwitchedOnWhenAllIsStoredOff()
+    {
+        var s = new Session();
+        string o = s.Run("set Menu.toggleButton 0");
+        o += new Session(s.DataFolder).Run("set Menu.toggleButton_sandbox 1");
+        Assert.Equal("active on", new Session(s.DataFolder).Show("Menu", "toggleButton_sandbox"));
+        Assert.DoesNotContain("error", o);
+    }
+
     // An empty own name leaves the nation's own name on its regions, in a new game and after a load.
     [Fact]
     public void M1_AnEmptyNationNameKeepsTheNationsOwnName()
@@ -110,6 +121,7 @@ public class StartTests
         var s = new Session();
         string o = s.Run("click Menu.Play_Now", "set ulus_secim.toggle_birlik 1");
         Assert.Equal("disabled", s.Show("ulus_secim", "load_Button"));
+        Assert.Equal("inactive", s.Show("birlikSecim", "p_birlikEdit"));
         Assert.Equal("active enabled", s.Show("birlikSecim", "birlikObjs[0]"));
         Assert.Equal("active disabled", s.Show("birlikSecim", "birlikObjs[8]"));
         // The Nordic Union's members become Iceland, Estonia and Finland instead of Denmark.

@@ -53,8 +53,11 @@ public class TurnTests
         string o = s.Run("map Greece");
         Assert.Equal("active", s.Show("CountrySelector", "panel_saldir"));
         int turkey = Session.Piyade("Turkey"), defenders = Session.Piyade("Greece");
-        o += s.Run("click panelAttack.Attack_butonuna_basildi", "click panelAttack.Saldiracak_Bolgeye_Tiklandi 0",
-            "set panelAttack.slider_piyade_sayisi_belirle 300000", "set panelAttack.slider_tank_sayisi_belirle 1000",
+        o += s.Run("click panelAttack.Attack_butonuna_basildi", "click panelAttack.Saldiracak_Bolgeye_Tiklandi 0");
+        // A land neighbour, with grain and oil enough: neither notice shows.
+        Assert.Equal("inactive", s.Show("panelAttack", "panel_important"));
+        Assert.Equal("inactive", s.Show("panelAttack", "yetersiz_p_t"));
+        o += s.Run("set panelAttack.slider_piyade_sayisi_belirle 300000", "set panelAttack.slider_tank_sayisi_belirle 1000",
             "click panelAttack.Saldiri_Onaylandi");
         Assert.Equal(turkey - 300000, Session.Piyade("Turkey"));
         Assert.Equal(defenders, Session.Piyade("Greece"));
