@@ -46,7 +46,7 @@ public class DiplomacyTests
     }
 
     [Fact]
-    public void G14_PaidPeaceThenWarStepsDownToEksi3()
+    public void G14_PaidPeaceThenWarStepsDownToEksi3AndPeaceAgain()
     {
         var s = Sandbox();
         ulus greece = Session.Nation("Greece");
@@ -74,6 +74,14 @@ public class DiplomacyTests
         Assert.DoesNotContain(Ben, greece.dostlar);
         Assert.Equal(-1, Haberler.instance.haberler_diplomasi.Single().Diplomasi_Sonuc);
         Assert.Equal("disabled", s.Show("Tiklamaa", "button_savas_baslat"));
+
+        // At war the peace is priced and paid again.
+        money = Ben.ulus_money;
+        o += s.Run("map Greece", "click Tiklamaa.Dusmanla_Baris");
+        price = Session.Number(s.Show("dusmanlaBaris", "money_baris"));
+        o += s.Run("click dusmanlaBaris.Button_Baris_Tiklandi");
+        Assert.Equal(money - price, Ben.ulus_money);
+        Assert.Equal(Diplomacy_Durum.Baris, Ben.Iliski_Kontrol(greece));
         Assert.DoesNotContain("error", o);
     }
 
@@ -92,20 +100,6 @@ public class DiplomacyTests
         Assert.Equal(gold - price, PlayerPrefs.GetInt("Kasam"));
         Assert.Equal(Diplomacy_Durum.Baris, Ben.Iliski_Kontrol(greece));
         Assert.Contains(Ben, greece.dostlar);
-        Assert.DoesNotContain("error", o);
-    }
-
-    [Fact]
-    public void G14_PaidPeaceAtWarHasItsPrice()
-    {
-        var s = Sandbox();
-        ulus greece = Session.Nation("Greece");
-        string o = War(s, "Greece", 4) + s.Run("map Greece", "click Tiklamaa.Dusmanla_Baris");
-        Assert.Equal(Diplomacy_Durum.Savas, Ben.Iliski_Kontrol(greece));
-        int money = Ben.ulus_money, price = Session.Number(s.Show("dusmanlaBaris", "money_baris"));
-        o += s.Run("click dusmanlaBaris.Button_Baris_Tiklandi");
-        Assert.Equal(money - price, Ben.ulus_money);
-        Assert.Equal(Diplomacy_Durum.Baris, Ben.Iliski_Kontrol(greece));
         Assert.DoesNotContain("error", o);
     }
 
