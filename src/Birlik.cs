@@ -84,7 +84,7 @@ public class Birlik : MonoBehaviour {
         biriken_toplam_jet += adim_basi_jet;
 
         hak_sayaci--;
-        if (hak_sayaci <= 0) {
+        if (hak_sayaci == 0) {
             siradaki_hak_id = (siradaki_hak_id + 1) % uyeler.Count;
             siradaki_hak = uyeler[siradaki_hak_id];
             hak_sayaci = 15;

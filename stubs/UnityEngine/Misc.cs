@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine (UnityEngine, UnityEngine.Audio, UnityEngine.SocialPlatforms):
 // PlayerPrefs kept in a file of the data folder, Application, Screen, Input (nothing pressed),
 // quality settings, Resources (blank placeholders for missing art), immediate-mode GUI (pressed
-// only by the host's `gui` command), the Android bridge (does nothing) and the social platform (never signs in).
+// only by the host's `gui` command), the Android bridge (does nothing) and the social platform
+// (never signs in).
 using System;
 using System.Collections.Generic;
 using System.IO;
