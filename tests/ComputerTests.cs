@@ -1,4 +1,4 @@
-// Jobs G15 (offers from computer nations), G16 (grants given, and from a computer ally) and the computer's
+// Jobs G15 (offers from computer nations), G16 (grants from a computer ally) and the computer's
 // part of G21 (computer nations attack each other at the turn).
 using System.Collections.Generic;
 using System.Linq;
@@ -85,21 +85,6 @@ public class ComputerTests
         o += s.Run("click Tiklamaa.Ateskes_Teklif_Et") + s.Turn();
         Assert.Empty(GelenDiplomasiler.instance.gelendiplomasi_listesi);
         Assert.Empty(ben.ateskes_teklif_edilenler);
-        Assert.DoesNotContain("error", o);
-    }
-
-    [Fact]
-    public void G16_SecondGrantGivesTheChosenAmount()
-    {
-        var s = Session.NewGame("Turkey");
-        ulus ben = Tercihler.Kendi_ulusum, bulgaria = Session.Nation("Bulgaria");
-        string o = s.Run("map Greece", "click Tiklamaa.Hibeye_Tiklandi", "set Tiklamaa.hibe_slider 33333", "click Tiklamaa.Hibeyi_Yap");
-        Assert.Equal(100000 - 33333, ben.ulus_money);
-        // The slider's maximum falls to a third of what is left; its minimum stays 1001.
-        int theirs = bulgaria.ulus_money;
-        o += s.Run("map Bulgaria", "click Tiklamaa.Hibeye_Tiklandi", "set Tiklamaa.hibe_slider 10000", "click Tiklamaa.Hibeyi_Yap");
-        Assert.Equal(theirs + 10000, bulgaria.ulus_money);
-        Assert.Equal(100000 - 43333, ben.ulus_money);
         Assert.DoesNotContain("error", o);
     }
 

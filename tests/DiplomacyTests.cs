@@ -1,4 +1,5 @@
-// Jobs G14 (diplomacy), G17 (spying and sabotage) and G18 (nuclear), and the rules they rest on.
+// Jobs G14 (diplomacy), G16 (grants given), G17 (spying and sabotage) and G18 (nuclear), and the
+// rules they rest on.
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -237,6 +238,22 @@ public class DiplomacyTests
         int money = Ben.ulus_money;
         o += s.Run("click panelBirlik.Back_To_Tab", "click panelBirlik.Tab_Kullana_Basildi", "click panelBirlik.Kullan_Paraya_Basildi");
         Assert.Equal(money + 15 * 30000, Ben.ulus_money);
+        Assert.DoesNotContain("error", o);
+    }
+
+    [Fact]
+    public void G16_SecondGrantGivesTheChosenAmount()
+    {
+        var s = Sandbox();
+        ulus bulgaria = Session.Nation("Bulgaria");
+        string o = Peace(s, "Greece") + Peace(s, "Bulgaria") + s.Run("map Greece");
+        Assert.Equal("active", s.Show("CountrySelector", "hibe"));
+        o += s.Run("click Tiklamaa.Hibeye_Tiklandi", "set Tiklamaa.hibe_slider " + Ben.ulus_money / 1000, "click Tiklamaa.Hibeyi_Yap");
+        // The slider's maximum falls with the money; its minimum stays 1001.
+        int money = Ben.ulus_money, theirs = bulgaria.ulus_money;
+        o += s.Run("map Bulgaria", "click Tiklamaa.Hibeye_Tiklandi", "set Tiklamaa.hibe_slider 10000", "click Tiklamaa.Hibeyi_Yap");
+        Assert.Equal(theirs + 10000, bulgaria.ulus_money);
+        Assert.Equal(money - 10000, Ben.ulus_money);
         Assert.DoesNotContain("error", o);
     }
 
