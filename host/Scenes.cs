@@ -217,7 +217,7 @@ public static class Scenes
         Panel<panelsol>("p_sol");
         Panel<mydiplomasiRenk>("p_my_diplomasi");
         Panel<panelNews>("p_news").sonuc_ = new GameObject[100];
-        Panel<panelOyunBilgi>("p_oyunBilgi");
+        var oyunBilgi = Panel<panelOyunBilgi>("p_oyunBilgi");
         var hibe = Panel<benimHibelerim>("p_hibeleri_topla");
         hibe.mesaj_countries = new GameObject[10];
         hibe.mesaj_say = new GameObject[10];
@@ -298,7 +298,7 @@ public static class Scenes
         pa.slider_nakliyeUcagi_sayisi_belirle = S("attack_nakliyeUcagi", pa.slider_nakliyeUcagi_sayisi_change);
         pa.nucleer_toggle = W<Toggle>("nucleer_toggle", pa.nucleer_toggle_changed);
         pa.nucleer_toggle_denizalti = W<Toggle>("nucleer_toggle_denizalti", pa.nucleer_toggle_denizalti_changed);
-        Hidden(pa, "panel_important", "yetersiz_p_t");
+        Hidden(pa, "panel_important", "yetersiz_p_t", "p_askerSec");
         Add<CountrySelector>();
         Add<panelControl>();
         var tk = Add<Tiklamaa>();
@@ -314,6 +314,15 @@ public static class Scenes
         Hidden(sm, "p_autosave", "load_text", "save_text_");
         Hidden(EngineHost.Components(typeof(panelSaldiriSonuc)).First(), "panel_hersey", "basarili", "basarisiz", "basarili_ama");
         Hidden(EngineHost.Components(typeof(Reklam2)).First(), "basarili");
+        // Popups, sub-pages and results show only when the code opens them, as after their Close.
+        Hidden(tk, "p_h_memnuniyet_bilgi", "p_o_memnuniyet_bilgi", "p_hibe_yap", "p_altin_yap", "p_Bagimsizlik", "iliski_kotulesiyor");
+        if (!tut) Hidden(tk, "p_tutorial");
+        Hidden(gb, "yes", "no");
+        Hidden(destek, "p_askerSec", "panel_important", "p_muttefikten_destek");
+        Hidden(hibe, "p_messages", "p_hibeler");
+        Hidden(bo, "imageLoad1", "imageLoad2", "imageLoad3", "result1", "result2", "result3", "imageLoad1_1", "imageLoad2_2");
+        Hidden(fb, "p_fabrika_kurma", "p_fabrika_tab", "p_envanter", "p_upgrade", "p_sell");
+        Hidden(oyunBilgi, "p_asker", "p_ekonomi", "p_nukleer", "p_bonus", "p_baris", "p_adimigec");
         var rs = Add<Resolution>();
         rs.Kamera = cam;
         rs.muzik = new AudioClip[4];

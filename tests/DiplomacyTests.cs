@@ -61,6 +61,7 @@ public class DiplomacyTests
         Assert.Equal(Diplomacy_Puan.arti3, greece.Iliski_Kontrol_Puan(Ben));
         Assert.Contains(greece, Ben.dostlar);
 
+        Assert.Equal("inactive", s.Show("Tiklamaa", "iliski_kotulesiyor"));
         o += War(s, "Greece", 6) + s.Run("wait 0.1");
         Assert.Equal("active", s.Show("Tiklamaa", "iliski_kotulesiyor"));
         Assert.Equal(Diplomacy_Puan.eksi3, Ben.Iliski_Kontrol_Puan(greece));

@@ -19,6 +19,8 @@ public class FactoryTests
         ulus ben = Tercihler.Kendi_ulusum;
         int money = ben.ulus_money, troops = Session.Piyade("Turkey");
         Assert.Equal("enabled", s.Show("fabrika", "fabrika_kur"));
+        // Without a factory only the build page shows.
+        Assert.Equal("inactive", s.Show("fabrika", "p_fabrika_tab"));
 
         string o = s.Run("click fabrika.Fabrika_Kur", "click fabrika.Tab_Envanter", "click fabrika.Orduyu_Baskente_Gonder");
         Assert.Equal(1, sf.sfSeviye);
