@@ -419,6 +419,9 @@ public class panelAttack : MonoBehaviour {
         p_ust.SetActive(false);
         p_Panel.SetActive(false);
         p_askerSec.SetActive(true);
+        // Each chosen attacker is checked afresh for adjacency and the sea route notice.
+        buKomsu = false;
+        panel_important.SetActive(false);
         // Clearing the toggles and nuclear flags makes each newly chosen attacker start from a
         // non-nuclear setup.
         nucleer_toggle.isOn = false;

@@ -95,6 +95,23 @@ public class TurnTests
     }
 
     [Fact]
+    public void G5_AFarAttackerSendsOnlyShipsAndPlanes()
+    {
+        var s = Session.NewGame("Russia", "set Menu.toggleButton_sandbox 1");
+        string o = s.Run("map East Russia", "click Tiklamaa.Ordu_Bilgi_Ac", "click panelOrduBilgi.Satin_Al_NakliyeUcagi_1", "click Tiklamaa.Ordu_Bilgi_Kapat",
+            "map Finland", "click panelAttack.Attack_butonuna_basildi", "click panelAttack.Saldiracak_Bolgeye_Tiklandi 1",
+            "click panelAttack.Saldiracak_Bolgeye_Tiklandi 0");
+        // Russia borders Finland: land troops go, and no sea route notice shows.
+        Assert.True(panelAttack.instance.slider_piyade_sayisi_belirle.interactable);
+        Assert.Equal("inactive", s.Show("panelAttack", "panel_important"));
+        // East Russia reaches it by plane alone, whichever region was chosen before.
+        o += s.Run("click panelAttack.Saldiracak_Bolgeye_Tiklandi 1");
+        Assert.False(panelAttack.instance.slider_piyade_sayisi_belirle.interactable);
+        Assert.Equal("active", s.Show("panelAttack", "panel_important"));
+        Assert.DoesNotContain("error", o);
+    }
+
+    [Fact]
     public void G9_LoanInstalmentAndPenalty()
     {
         var s = Session.NewGame("Turkey");
@@ -110,6 +127,7 @@ public class TurnTests
         o += s.Turn() + s.Turn() + s.Turn();
         o += s.Run("click Tiklamaa.Banka_Geneli_Ac", "click banka.Banka_Borclar_Ac");
         Assert.Equal("enabled", s.Show("banka", "b_taksit_ode"));
+        Assert.Equal("inactive", s.Show("banka", "t_odenmeyen_taksit_var"));
         int money = Tercihler.Kendi_ulusum.ulus_money;
         o += s.Run("click banka.Taksit_Ode", "click banka.Close");
         Assert.Equal(money - 11000, Tercihler.Kendi_ulusum.ulus_money);
@@ -135,6 +153,8 @@ public class TurnTests
         Assert.Equal("\"6\"", s.Show("Siralama", "text_step"));
         Assert.Equal("inactive", s.Show("panelControl", "p_banka_ceza"));
         Assert.Equal("active", s.Show("panelControl", "p_sirayla_oynat").Split(' ')[0]);
+        o += s.Run("click Tiklamaa.Banka_Geneli_Ac", "click banka.Banka_Borclar_Ac");
+        Assert.Equal("active", s.Show("banka", "t_odenmeyen_taksit_var"));
         Assert.DoesNotContain("error", o);
     }
 
