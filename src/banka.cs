@@ -217,6 +217,7 @@ public class banka : MonoBehaviour {
 			b_taksit_ode.interactable = false;
 			t_odenmeyen_taksit_var.SetActive (false);
 		} else {
+			t_odenmeyen_taksit_var.SetActive (kac_taksit_odemedi > 0);
 			if(Tercihler.Kendi_ulusum.ulus_money < Convert.ToInt32 (taksit_miktari)){
 				b_taksit_ode.interactable = false;
 			}else {
