@@ -256,6 +256,8 @@ public class genelbilgiler : MonoBehaviour {
         p_muttefik.SetActive(false);
         p_muttefikler.SetActive(false);
         b_muttefikler.SetActive(true);
+        // Back on the main page the totals are rebuilt, so a purchase on a sub-page shows.
+        Guncelle();
     }
     public void Orduya_Git() {
         // Map dragging is disabled and the other panels are closed before the army panel opens, so

@@ -128,7 +128,9 @@ public class ResourceTests
         Assert.Equal(money - 25000, Me.ulus_money);
         Assert.Equal(90, Me.ulusun_halk_memnuniyet_yuzde);
         Assert.Equal("\"90\"", s.Show("memnuniyet", "halk_memnuniyet_text"));
-        o += s.Run("click genelbilgiler.Guncelle");
+        // Back on the main page the money and income are those after the purchase.
+        o += s.Run("click genelbilgiler.Geri_Don");
+        Assert.Equal(money - 25000, Session.Number(s.Show("genelbilgiler", "toplam_para")));
         int taxed = income + income / 100;
         Assert.Equal(taxed - taxed * 10 / 100, genelbilgiler.instance.abgelir);
 
