@@ -845,7 +845,8 @@ public class Menu : MonoBehaviour
         p_banner.SetActive(false);
         p_Settings.SetActive(false);
         whatisBanner.SetActive(false);
-
+        // Flags are bought with gold, so the menu's gold is shown again.
+        Gold_Kontrol();
     }
 
     public void Tutoriala_Git()

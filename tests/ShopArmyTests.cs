@@ -30,6 +30,8 @@ public class ShopArmyTests
         o += s.Run("click flags.Flaglari_Al", "set flags.aktif_et_toggle 1", "set flags.toggles[0] 0", "set flags.toggles[3] 1");
         Assert.Equal(10, PlayerPrefs.GetInt("Kasam"));
         Assert.Equal("disabled", s.Show("flags", "buy_button"));
+        o += s.Run("click Menu.Flags_Kapat");
+        Assert.Equal("\"10\"", s.Show("Menu", "t_gold"));
 
         s = new Session(s.DataFolder);
         o += s.Run("click Menu.Flags_Ac");
