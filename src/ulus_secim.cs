@@ -20,6 +20,8 @@ public class ulus_secim : MonoBehaviour
     public static ulus_secim instance;
 
     public Button load_Button;
+    // Whether Load was on (a save exists) before union mode switched it off.
+    bool load_acikti;
     public GameObject p_birlik;
     public GameObject toggle_birlik;
     public GameObject birlik_text;
@@ -1080,6 +1082,7 @@ public class ulus_secim : MonoBehaviour
         if (tog.isOn)
         {
             PlayerPrefs.SetInt("BirlikModu", 1);
+            load_acikti = load_Button.interactable;
             load_Button.interactable = false;
             p_birlik.SetActive(true);
             birlikSecim.instance.Baslangici_Ayarla();
@@ -1087,7 +1090,7 @@ public class ulus_secim : MonoBehaviour
         else
         {
             PlayerPrefs.SetInt("BirlikModu", 0);
-            load_Button.interactable = true;
+            load_Button.interactable = load_acikti;
         }
     }
 }

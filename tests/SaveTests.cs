@@ -64,6 +64,9 @@ public class SaveTests
         var s = new Session();
         s.Run("click Menu.Play_Now");
         Assert.Equal("active disabled", s.Show("SaveManager", "textload"));
+        // Union mode switched on and off again leaves it so.
+        s.Run("set ulus_secim.toggle_birlik 1", "click birlikSecim.Kapat", "set ulus_secim.toggle_birlik 0");
+        Assert.Equal("active disabled", s.Show("SaveManager", "textload"));
         s.Run("click Tiklamaa.AnaMenu");
     }
 
