@@ -203,7 +203,13 @@ public static class Scenes
         Panel<panelIliskiDurumu>("panel_iliski");
         Hidden(Panel<CasusSonuc>("panel_casus_sonuc"), "basarili", "basarisiz");
         Hidden(Panel<casusSonuclariKaynak>("panel_casus_sonuc_resource"), "basarili_kaynak", "basarisiz_kaynak");
-        Panel<diplomasiCevapla>("p_my_diplomasi_cevap").panels = new GameObject[6];
+        // The offer rows' icons and buttons show only for an offer, as after Temizle.
+        Panel<diplomasiCevapla>("p_my_diplomasi_cevap").panels = Enumerable.Range(0, 6).Select(i =>
+        {
+            var row = Obj("offer" + i);
+            for (int k = 0; k < 5; k++) Obj("offer" + i + "." + k, k == 2, k == 2 ? new[] { typeof(Text) } : new Type[0]).transform.parent = row.transform;
+            return row;
+        }).ToArray();
         var cagri = Panel<savasaCagri>("p_savasaCagri");
         cagri.targets = new Text[4];
         cagri.moneys = new Text[4];

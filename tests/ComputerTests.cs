@@ -17,6 +17,7 @@ public class ComputerTests
         string o = s.Run("map " + region, "click Tiklamaa." + ask) + s.Turn() + s.Run("click Tiklamaa.My_Diplomasiler");
         Assert.Equal("active", s.Show("panelControl", "p_my_diplomasi_cevap"));
         Assert.True(Row(0).GetChild(child).gameObject.activeSelf);
+        Assert.False(Row(1).GetChild(3).gameObject.activeSelf);
         Assert.Equal(region, Row(0).GetChild(2).GetComponent<Text>().text);
         return o + s.Run("click diplomasiCevapla.Kabul_Et 0", "click diplomasiCevapla.Close");
     }
