@@ -243,19 +243,6 @@ public class genelbilgiler : MonoBehaviour {
         Ordu_ve_Bolge_Kontrol();
     }
     public void Geri_Don() {
-        p_anasayfa.SetActive(true);
-        p_ordular.SetActive(false);
-        b_ordular.SetActive(true);
-
-        p_vergi.SetActive(false);
-        b_vergi.SetActive(true);
-
-        p_turizm.SetActive(false);
-        b_turizm.SetActive(true);
-        // Müttefikler
-        p_muttefik.SetActive(false);
-        p_muttefikler.SetActive(false);
-        b_muttefikler.SetActive(true);
         // Back on the main page the totals are rebuilt, so a purchase on a sub-page shows.
         Guncelle();
     }
