@@ -18,6 +18,11 @@ public class DiplomacyTests
     static string War(Session s, string region, int presses) =>
         s.Run(new[] { "map " + region }.Concat(Enumerable.Repeat("click Tiklamaa.Savas_ilan_et", presses)).ToArray());
 
+    // A new game in union mode, with the default members.
+    static string UnionGame(Session s, string nation) =>
+        s.Run("click Menu.Play_Now", "set ulus_secim.toggle_birlik 1", "set ulus_secim.dropdown " + nation, "click ulus_secim.Oyunu_Baslat",
+            "wait 2", "click Tiklamaa.FlytoCountry");
+
     // Ten levels of the nuclear programme make one warhead.
     internal static string BuildWarhead(Session s) =>
         s.Run(new[] { "click nuclear.nuclear_level_up_ac" }.Concat(Enumerable.Repeat("click nuclear.Level_Atla", 10)).ToArray());
@@ -190,8 +195,7 @@ public class DiplomacyTests
     public void G14_UnionWarOffer()
     {
         var s = new Session();
-        string o = s.Run("click Menu.Play_Now", "set ulus_secim.toggle_birlik 1", "set ulus_secim.dropdown Estonia", "click ulus_secim.Oyunu_Baslat",
-            "wait 2", "click Tiklamaa.FlytoCountry");
+        string o = UnionGame(s, "Estonia");
         // Two enemies, so the offer's target is chosen in the dropdown.
         foreach (string target in new[] { "Latvia", "Russia" })
         {
@@ -222,8 +226,7 @@ public class DiplomacyTests
     public void G14_UnionPoolAndItsRightPassOn()
     {
         var s = new Session();
-        string o = s.Run("click Menu.Play_Now", "set ulus_secim.toggle_birlik 1", "set ulus_secim.dropdown Iceland", "click ulus_secim.Oyunu_Baslat",
-            "wait 2", "click Tiklamaa.FlytoCountry");
+        string o = UnionGame(s, "Iceland");
         for (int i = 0; i < 3; i++) o += s.Turn();
         o += s.Run("click Tiklamaa.Birlik_Ac", "click panelBirlik.Tab_Toplananlara_Basildi");
         Assert.Equal("\"$90.000\"", s.Show("panelBirlik", "t_toplanan_para"));
