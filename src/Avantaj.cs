@@ -33,14 +33,8 @@ public class Avantaj : System.IComparable{
         if(this.Avantaj_miktari > tmp.Avantaj_miktari){ return -1; }
         if(this.Avantaj_miktari < tmp.Avantaj_miktari){ return 1; }
 
-        // Ties break at random, so the same items can sort in a different order each time.
-        System.Random rnd = new System.Random();
-        int kelime = rnd.Next(0 , 2);
-        if (kelime == 0) {
-            return 1;
-        } else {
-            return -1;
-        }
+        // Items with equal advantage compare as equal.
+        return 0;
     }
 
 }
