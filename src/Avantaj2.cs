@@ -33,15 +33,8 @@ public class Avantaj2 : System.IComparable{
         if(this.Avantaj_miktari > tmp.Avantaj_miktari){ return -1; }
         if(this.Avantaj_miktari < tmp.Avantaj_miktari){ return 1; }
 
-        // Ties break at random, so a sort can give a different order or become inconsistent from
-        // one run to the next.
-        System.Random rnd = new System.Random();
-        int kelime = rnd.Next(0 , 2);
-        if (kelime == 0) {
-            return 1;
-        } else {
-            return -1;
-        }
+        // Equal amounts compare as equal, so the comparison stays consistent.
+        return 0;
     }
 
 }
