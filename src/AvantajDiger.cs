@@ -28,14 +28,8 @@ public class AvantajDiger : System.IComparable{
         if(this.Avantaj_Miktari > tmp.Avantaj_Miktari){ return -1; }
         if(this.Avantaj_Miktari < tmp.Avantaj_Miktari){ return 1; }
         
-        // Equal amounts get a random order each time they are compared.
-        System.Random rnd = new System.Random();
-        int kelime = rnd.Next(0 , 2);
-        if (kelime == 0) {
-            return 1;
-        } else {
-            return -1;
-        }
+        // Equal amounts compare as equal.
+        return 0;
     }
 
 }
