@@ -326,9 +326,9 @@ public class CountrySelector : MonoBehaviour
                         {
                          
 
-                            if (Tercihler.Kendi_ulusum.ulusun_bolgeleri[y].GetComponent<tasimaGemisi>().bolgenin_tasimaGemisi_sayisi > 0 ||
+                            if ((Tercihler.Kendi_ulusum.ulusun_bolgeleri[y].GetComponent<tasimaGemisi>().bolgenin_tasimaGemisi_sayisi > 0 ||
                                Tercihler.Kendi_ulusum.ulusun_bolgeleri[y].GetComponent<denizalti>().bolgenin_denizalti_sayisi > 0 ||
-                               Tercihler.Kendi_ulusum.ulusun_bolgeleri[y].GetComponent<ucakGemisi>().bolgenin_ucakGemisi_sayisi > 0 && Siralama.instance.TurizmZamani == false)
+                               Tercihler.Kendi_ulusum.ulusun_bolgeleri[y].GetComponent<ucakGemisi>().bolgenin_ucakGemisi_sayisi > 0) && Siralama.instance.TurizmZamani == false)
                             {
                                 
                                 panel_saldir.SetActive(true);
