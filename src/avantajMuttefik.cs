@@ -29,14 +29,8 @@ public class avantajMuttefik : System.IComparable{
         if(this.Avantaj_Miktari < tmp.Avantaj_Miktari){ return -1; }
         
         
-        // A random tie-break means equal values never compare as 0.
-        System.Random rnd = new System.Random();
-        int kelime = rnd.Next(0 , 2);
-        if (kelime == 0) {
-            return 1;
-        } else {
-            return -1;
-        }
+        // Equal values compare as 0.
+        return 0;
     }
 
 
