@@ -154,6 +154,7 @@ public class banka : MonoBehaviour {
         max_text.text = max_alinabilecek_borc_miktari.ToString().formatStringWithDot();
 		slider_borc_miktari_belirle.maxValue = max_alinabilecek_borc_miktari;
 		slider_borc_miktari_belirle.minValue = max_alinabilecek_borc_miktari / 10f;
+		slider_borc_miktari_belirle.value = slider_borc_miktari_belirle.minValue;
 
 
         
