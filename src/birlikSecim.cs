@@ -153,23 +153,25 @@ public class birlikSecim : MonoBehaviour {
         int say = 0;
         tog_say = 0;
 
-        // Only the first say slots are compared below, so a null slot ahead of a filled one keeps
-        // later members from being ticked.
+        // Counts the filled member slots; every slot is compared below, including those after a
+        // null slot.
         for (int i = 0; i < edit_birlik.birlik_uyeleri.Length; i++) {
             if (edit_birlik.birlik_uyeleri[i] != null) {
                 say++;
             }
         }
 
+        baslangic = true;
+
         for (int i = 0; i < edit_birlik_uye_sayisi; i++) {
 
             togs[i].gameObject.SetActive(true);
             texts[i].text = edit_birlik.olabilecek_ulkeler[i];
 
-            for (int j = 0; j < say; j++) {
+            for (int j = 0; j < edit_birlik.birlik_uyeleri.Length; j++) {
 
-                // Ticking a toggle here fires Edit_Toggle_Degisti, which would write back into
-                // birlik_uyeleri.
+                // Ticking a toggle here fires Edit_Toggle_Degisti; baslangic keeps it from writing
+                // back into birlik_uyeleri.
                 if (edit_birlik.birlik_uyeleri[j] == edit_birlik.olabilecek_ulkeler[i]) {
                     togs[i].isOn = true;
                     togs[i].interactable = true;
@@ -183,12 +185,18 @@ public class birlikSecim : MonoBehaviour {
             }
         }
 
+        baslangic = false;
+
         // The OK button unlocks only when exactly three candidates are members.
         if (tog_say == 3) {
             button_ok.interactable = true;
         }
         else {
             button_ok.interactable = false;
+
+            for (int i = 0; i < edit_birlik_uye_sayisi; i++) {
+                togs[i].interactable = true;
+            }
         }
     }
 
