@@ -1584,11 +1584,14 @@ public class bolge : MonoBehaviour
 
                 if (dusen_tasima_gemisi_sayisi < 0) dusen_tasima_gemisi_sayisi = 0;
 
+                piyade_arti = 0;
+                tank_arti = 0;
+                fuzeAtar_arti = 0;
+                helikopter_arti = 0;
                 if (dusen_tasima_gemisi_sayisi > 0)
                 {
-                    // These bonus fields are instance fields that are only set here and never
-                    // reset. After a battle with surviving ships, later battles on the same
-                    // instance keep adding the old bonus.
+                    // These bonus fields are instance fields that are cleared above before each
+                    // battle, so only ships surviving this battle add troops.
                     piyade_arti = dusen_tasima_gemisi_sayisi * 8000;
                     tank_arti = dusen_tasima_gemisi_sayisi * 50;
                     fuzeAtar_arti = dusen_tasima_gemisi_sayisi * 40;
@@ -2690,7 +2693,7 @@ public class bolge : MonoBehaviour
     /// Sets the map label for the region that changed hands, then repaints every visible country in
     /// the current flag mode. A custom name is used only for the player's nation, when it is
     /// enabled and not empty. Every map country name must match a scene object with a bolge
-    /// component, and an "ulus"-prefixed one in modes 2 and 3, or GameObject.Find returns null.
+    /// component, and an "ulus"-prefixed one in mode 3, or GameObject.Find returns null.
     /// </summary>
     public void Ulke_Adini_Degistir(bolge kim, ulus yeni)
     {
@@ -2788,7 +2791,8 @@ public class bolge : MonoBehaviour
             }
             else if (PlayerPrefs.GetInt("Bayraklar") == 2)
             {
-                map.ToggleCountrySurface(map.countries[i].name, true, GameObject.Find("ulus" + map.countries[i].name).GetComponent<ulus>().Renk);
+                bolge renkBolge = GameObject.Find(map.countries[i].name).GetComponent<bolge>();
+                map.ToggleCountrySurface(map.countries[i].name, true, renkBolge == kim ? yeni.Renk : renkBolge.bolgenin_ulusu.Renk);
             }
             else if (PlayerPrefs.GetInt("Bayraklar") == 3)
             {
