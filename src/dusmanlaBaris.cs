@@ -199,9 +199,19 @@ public class dusmanlaBaris : MonoBehaviour
             }
         }
 
-        // Runs on every opening, whatever the war state. It compares against the cost fields as
-        // they currently stand.
-        Buton_Kontrolu();
+        // Runs only when the two nations are at war. It compares against the cost fields as
+        // they currently stand. Otherwise no deal can be made.
+        if (savastamiyim_)
+        {
+            Buton_Kontrolu();
+        }
+        else
+        {
+            button_ateskes.GetComponent<Button>().interactable = false;
+            button_baris.GetComponent<Button>().interactable = false;
+            b_gold0.interactable = false;
+            b_gold1.interactable = false;
+        }
 
     }
 
