@@ -378,12 +378,12 @@ public class panelAttack : MonoBehaviour {
         }
         if (komsular.Count < max && !doldu)
         {
-            for (int i = 0; i < avantajlar.Count; i++)
+            for (int i = 0; i < avantajlar.Count && i + komsular.Count < max; i++)
             {
                 pan[i + komsular.Count].SetActive(true);
                 txt[i + komsular.Count].text = avantajlar[i].Kim.name;
                 // max is 16, the same slot count that Close hides.
-                if (i+ komsular.Count>=16)
+                if (i+ komsular.Count>=max - 1)
                 {
                     doldu = true;
                 }
