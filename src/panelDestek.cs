@@ -470,7 +470,7 @@ public class panelDestek : MonoBehaviour {
 
         // Komşu sayısı 16'dan azsa, liste bitmemiş demektir, doldurmaya devam ediyoruz.
         if (komsular.Count < max && !doldu) {
-            for (int i = 0; i < avantajlar.Count; i++) {
+            for (int i = 0; i < avantajlar.Count && i + komsular.Count < max; i++) {
                 pan[i + komsular.Count].SetActive(true);
                 txt[i + komsular.Count].text = avantajlar[i].Kim.name;
 
