@@ -210,11 +210,11 @@ public class petrol : MonoBehaviour
     {
         // Dropdown index i maps to (i + 1) * 100 oil from ulke_list[i], priced at 250 per unit;
         // e.g. index 2 is 300 oil for 75.000. ulke_list may hold fewer than ten nations while the
-        // dropdown always has ten entries, so a higher index here throws
-        // ArgumentOutOfRangeException.
+        // dropdown always has ten entries, so a higher index here disables the buy button
+        // and clears the price and seller.
         int index = dropdown.GetComponent<Dropdown>().value;       
         int birimFiyat = 250;
-        if (ulke_list.Count>0)
+        if (ulke_list.Count>index)
         {
             if (index == 0)
             {
@@ -315,6 +315,12 @@ public class petrol : MonoBehaviour
                 satin_alinacak_ulus.text = satin_alinan_ulus.Isim;
                 Button_Kontrol();
             }
+        }
+        else
+        {
+            satin_al_butonu.interactable = false;
+            satin_alma_fiyati.text = string.Empty;
+            satin_alinacak_ulus.text = string.Empty;
         }
                
     }
