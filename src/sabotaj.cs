@@ -617,6 +617,7 @@ public class sabotaj : MonoBehaviour {
         } //dostunu silme sonu
 
         //baskanin gebermesi
+        bu_el_sabotaj_yapildimi = true;
         Close();
        
         hangi_bolge = null;
@@ -713,10 +714,10 @@ public class sabotaj : MonoBehaviour {
         for (int i = 0; i < map.countries.Length; i++)
         {
             // A redraw can reset country surfaces, so every visible country is repainted with its
-            // nation's colour, found through the "ulus" + country name object.
+            // current owner's colour, found through the region object named after the country.
             if (map.countries[i].hidden == false)
             {
-                map.ToggleCountrySurface(map.countries[i].name, true, GameObject.Find("ulus"+map.countries[i].name).GetComponent<ulus>().Renk);
+                map.ToggleCountrySurface(map.countries[i].name, true, GameObject.Find(map.countries[i].name).GetComponent<bolge>().bolgenin_ulusu.Renk);
             }
         }
     }
