@@ -87,8 +87,8 @@ public class ulus_secim : MonoBehaviour
             toggle_birlik.SetActive(false);
         }
 
-        // This only ensures the BirlikModu key exists with a default of 0. A stored value is left
-        // as it is.
+        // This only ensures the BirlikModu key exists with a default of 0. A stored value is reset
+        // below, with the toggle.
         if (PlayerPrefs.HasKey("BirlikModu"))
         {
             int birliktekimi = PlayerPrefs.GetInt("BirlikModu");
@@ -98,8 +98,7 @@ public class ulus_secim : MonoBehaviour
             PlayerPrefs.SetInt("BirlikModu", 0);
         }
 
-        // Custom scenarios lock the union toggle, so BirlikModu keeps whatever value was last
-        // stored.
+        // Custom scenarios lock the union toggle, so union mode stays off there.
         if (PlayerPrefs.GetInt("CustomSenaryo") == 0)
         {
             toggle_birlik.GetComponent<Toggle>().interactable = true;
@@ -110,8 +109,9 @@ public class ulus_secim : MonoBehaviour
         }
 
         tog = toggle_birlik.GetComponent<Toggle>();
-        // The toggle always opens off, even if BirlikModu is still 1 from an earlier session.
+        // The toggle always opens off, and BirlikModu with it, whatever an earlier session stored.
         tog.isOn = false;
+        PlayerPrefs.SetInt("BirlikModu", 0);
 
         // In-game panels stay hidden until a nation is chosen.
         p_nufus.SetActive(false);
@@ -773,11 +773,35 @@ public class ulus_secim : MonoBehaviour
         // Find returns null and this throws.
         for (int i = 0; i < map.countries.Length; i++)
         {
-            if(!map.countries[i].hidden)
+            if(!map.countries[i].hidden && !Bayrakli_mi(i))
             {
                 map.ToggleCountrySurface(map.countries[i].name, true, GameObject.Find("ulus" + map.countries[i].name).GetComponent<ulus>().Renk);
             }
         }
+    }
+
+    /// <summary>
+    /// Tells whether the country at this index carries a flag texture for the current Bayraklar
+    /// setting.
+    /// </summary>
+    private bool Bayrakli_mi(int countryIndex)
+    {
+        int bayraklar = PlayerPrefs.GetInt("Bayraklar");
+        if (bayraklar == 1)
+        {
+            return true;
+        }
+        if (bayraklar == 3)
+        {
+            foreach (var item in Tercihler.Kendi_ulusum.ulusun_bolgeleri)
+            {
+                if (item.bolge_countryIndex == countryIndex)
+                {
+                    return true;
+                }
+            }
+        }
+        return false;
     }
 
     /// <summary>
