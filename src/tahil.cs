@@ -275,7 +275,8 @@ public class tahil : MonoBehaviour
 
     /// <summary>
     /// Entry N buys (N+1)×10000 grain at twice that price, from the Nth nation in ulke_list.
-    /// Entries above 0 index ulke_list directly, so they need at least N+1 eligible nations.
+    /// With fewer than N+1 eligible nations the buy button is disabled and the price and seller
+    /// are cleared.
     /// </summary>
     public void Dropdown_Degisti()
     {
@@ -284,7 +285,7 @@ public class tahil : MonoBehaviour
         // Price multiplier: 30000 grain costs 60000.
         int carpan2 = 2;
 
-        if (ulke_list.Count > 0 ) {
+        if (ulke_list.Count > a ) {
             if(a == 0)
             {
                 satin_alinacak_miktar = 10000;
@@ -384,6 +385,12 @@ public class tahil : MonoBehaviour
                 satin_alinacak_ulus.text = satin_alinan_ulus.Isim;
                 Button_Kontrol();
             }
+        }
+        else
+        {
+            satin_al_butonu.interactable = false;
+            satin_alma_fiyati.text = string.Empty;
+            satin_alinacak_ulus.text = string.Empty;
         }
       
 
