@@ -1654,8 +1654,8 @@ public class Tiklamaa : MonoBehaviour
 
     /// <summary>
     /// Sets the region's country label to the new nation's name, then recolors every visible
-    /// country with the color of the object named "ulus" plus that country's name. A visible
-    /// country without such an object makes the lookup throw.
+    /// country with its current owner's color, found through the region object named after the
+    /// country.
     /// </summary>
     public void Ulke_Adini_Degistir(bolge kim, ulus yeni)
     {
@@ -1667,7 +1667,7 @@ public class Tiklamaa : MonoBehaviour
         {
             if (!map.countries[i].hidden)
             {
-                map.ToggleCountrySurface(map.countries[i].name, true, GameObject.Find("ulus" + map.countries[i].name).GetComponent<ulus>().Renk);
+                map.ToggleCountrySurface(map.countries[i].name, true, GameObject.Find(map.countries[i].name).GetComponent<bolge>().bolgenin_ulusu.Renk);
             }
         }
     }
