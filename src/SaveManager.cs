@@ -721,13 +721,13 @@ public class SaveManager : MonoBehaviour
         }
 
         // Repaints every visible country with its owner's colour. Each visible country name needs
-        // a matching "ulus"+name GameObject, or Find returns null and GetComponent throws.
+        // a matching region GameObject, or Find returns null and GetComponent throws.
         map.Redraw(true);
         for (int i = 0; i < map.countries.Length; i++)
         {
             if (!map.countries[i].hidden)
             {
-                map.ToggleCountrySurface(map.countries[i].name, true, GameObject.Find("ulus" + map.countries[i].name).GetComponent<ulus>().Renk);
+                map.ToggleCountrySurface(map.countries[i].name, true, GameObject.Find(map.countries[i].name).GetComponent<bolge>().bolgenin_ulusu.Renk);
             }
         }
         // Natural nations that still own regions get a fully transparent colour, painted onto
