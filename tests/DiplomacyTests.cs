@@ -65,6 +65,11 @@ public class DiplomacyTests
         Assert.Equal(Diplomacy_Durum.Baris, greece.Iliski_Kontrol(Ben));
         Assert.Equal(Diplomacy_Puan.arti3, greece.Iliski_Kontrol_Puan(Ben));
         Assert.Contains(greece, Ben.dostlar);
+        // Opened again from the region panel, now at peace, it offers no deal.
+        o += s.Run("click Tiklamaa.Dusmanla_Baris");
+        Assert.Equal("active disabled", s.Show("dusmanlaBaris", "button_baris"));
+        Assert.Equal("active disabled", s.Show("dusmanlaBaris", "button_ateskes"));
+        o += s.Run("click dusmanlaBaris.Close");
 
         Assert.Equal("inactive", s.Show("Tiklamaa", "iliski_kotulesiyor"));
         o += War(s, "Greece", 6) + s.Run("wait 0.1");
@@ -304,6 +309,9 @@ public class DiplomacyTests
 
         o += s.Run("click sabotaj.Close") + s.Turn();
         Assert.Equal("false", s.Show("sabotaj", "bu_el_sabotaj_yapildimi"));
+        // An assassination is the turn's sabotage too.
+        o += s.Run("map Greece", "click Tiklamaa.Sabotaj_Panelini_Ac", "click sabotaj.Baskana_Suikast_Yap");
+        Assert.Equal("true", s.Show("sabotaj", "bu_el_sabotaj_yapildimi"));
         Assert.DoesNotContain("error", o);
     }
 

@@ -1,6 +1,7 @@
 // Job G22: save and load through the Easy Save stand-in (SaveManager).
 using System.IO;
 using System.Linq;
+using WorldMapStrategyKit;
 using Xunit;
 
 public class SaveTests
@@ -35,6 +36,18 @@ public class SaveTests
             Tercihler.butun_bolgeler.OrderBy(b => b.name).Select(b => b.name + " " + b.bolgenin_ulusu.Isim + " "
                 + b.GetComponent<piyade>().bolgenin_piyade_sayisi + " " + b.GetComponent<tank>().bolgenin_tank_sayisi
                 + " " + b.bolgenin_seferleri.Count));
+    }
+
+    [Fact]
+    public void G22_ConquestKeepsItsColourAfterALoad()
+    {
+        var s = Session.NewGame("Turkey", "set Menu.toggleButton_sandbox 1");
+        string o = DiplomacyTests.BuildWarhead(s) + DiplomacyTests.Strike(s, "Greece") + s.Turn()
+            + s.Run("click SaveManager.Save_Tiklandi", "wait 3");
+        var s2 = new Session(s.DataFolder);
+        o += s2.Run("click Menu.Play_Now", "click SaveManager.Load", "wait 2");
+        Assert.Equal(Tercihler.Kendi_ulusum.Renk, WMSK.instance.GetRegionColor(WMSK.instance.countries[WMSK.instance.GetCountryIndex("Greece")].mainRegion));
+        Assert.DoesNotContain("error", o);
     }
 
     [Fact]

@@ -20,7 +20,7 @@ public class StartTests
         var s = new Session();
         string o = s.Run("click Menu.Zor_Secildi", "click Menu.Scenes_Ac", "set Menu.toggleButtonS3 1", "click Menu.Scenes_Kapat",
             "set Menu.toggleButton_sandbox 1", "set Menu.toggleButton 0", "click Menu.Settings", "set Menu.ulkeAdi Atlantis",
-            "click Menu.Ulke_Adini_Ata", "set Menu.toggleButton_ulkeadi 1", "click Menu.Settings_Close");
+            "click Menu.Ulke_Adini_Ata", "set Menu.toggleButton_ulkeadi 1", "set Menu.toggleBayrak 1", "click Menu.Settings_Close");
         Assert.False(GameObject.Find("Main Camera").GetComponent<AudioSource>().isPlaying);
 
         var again = new Session(s.DataFolder);
@@ -41,6 +41,8 @@ public class StartTests
         Assert.Equal("Atlantis", Label("United States of America"));
         Assert.Equal("Atlantis", Label("East United States of America"));
         Assert.NotEqual("Atlantis", Label("Mexico"));
+        // Every region carries a flag, which no plain colour covers.
+        Assert.Equal(Color.white, WMSK.instance.GetRegionColor(Map("Mexico").mainRegion));
         Assert.DoesNotContain("error", o);
     }
 
@@ -127,6 +129,12 @@ public class StartTests
         // The Nordic Union's members become Iceland, Estonia and Finland instead of Denmark.
         o += s.Run("click birlikSecim.Birligi_Duzenle 0", "set birlikSecim.togs[0] 0");
         Assert.Equal("disabled", s.Show("birlikSecim", "button_ok"));
+        // Opened again, the editor ticks the two members left and leaves the others free.
+        o += s.Run("click birlikSecim.Kapat", "set ulus_secim.toggle_birlik 0", "set ulus_secim.toggle_birlik 1",
+            "click birlikSecim.Birligi_Duzenle 0");
+        Assert.Equal(new[] { null, "Iceland", "Estonia" }, GameObject.Find("Nordic Union").GetComponent<Birlik>().birlik_uyeleri);
+        Assert.Equal("on", s.Show("birlikSecim", "togs[2]"));
+        Assert.Equal("off", s.Show("birlikSecim", "togs[3]"));
         o += s.Run("set birlikSecim.togs[3] 1");
         Assert.Equal("enabled", s.Show("birlikSecim", "button_ok"));
         o += s.Run("click birlikSecim.Ok_Butonuna_Basildi", "click birlikSecim.Kapat", "set ulus_secim.dropdown Finland",

@@ -111,13 +111,34 @@ public class TurnTests
         Assert.DoesNotContain("error", o);
     }
 
+    // The Soviet Union of scenario 5 holds 21 regions: the lists of attackers and of supporters
+    // show the first 16.
+    [Fact]
+    public void G5_G6_ListsOfRegionsStopAtSixteen()
+    {
+        var s = Session.NewGame("The Soviet Union", "set Menu.toggleButton_sandbox 1", "set Menu.toggleButtonS5 1");
+        string o = s.Run("map TSU 20", "click Tiklamaa.Destek_Butonuna_Basildi");
+        Assert.Equal(16, panelDestek.instance.txt.Count(t => t.text != ""));
+        o += s.Run("click panelDestek.Close");
+        foreach (string region in Tercihler.Kendi_ulusum.ulusun_bolgeleri.Select(b => b.name).ToArray())
+        {
+            o += s.Run("map " + region, "click Tiklamaa.Ordu_Bilgi_Ac", "click panelOrduBilgi.Satin_Al_NakliyeUcagi_1", "click Tiklamaa.Ordu_Bilgi_Kapat");
+        }
+        o += s.Run("map Finland", "click panelAttack.Attack_butonuna_basildi");
+        Assert.Equal(16, panelAttack.instance.txt.Count(t => t.text != ""));
+        Assert.DoesNotContain("error", o);
+    }
+
     [Fact]
     public void G9_LoanInstalmentAndPenalty()
     {
         var s = Session.NewGame("Turkey");
         banka b = banka.instance;
         string o = s.Run("click Tiklamaa.Banka_Geneli_Ac", "click banka.Banka_Kur", "click banka.Banka_Borc_Al",
-            "set banka.slider_borc_miktari_belirle 100000", "click banka.Banka_Borc_Parayi_Al", "click banka.Banka_Borclar_Ac");
+            "set banka.slider_borc_miktari_belirle 100000", "click banka.Back_To_Tab", "click banka.Banka_Borc_Al");
+        // Opened again, the slider stands at the amount shown.
+        Assert.Equal(Session.Number(s.Show("banka", "alinacak_text")), (int)b.slider_borc_miktari_belirle.value);
+        o += s.Run("set banka.slider_borc_miktari_belirle 100000", "click banka.Banka_Borc_Parayi_Al", "click banka.Banka_Borclar_Ac");
         Assert.Equal("\"110.000\"", s.Show("banka", "t_borc_miktari"));
         Assert.Equal("\"04.2020\"", s.Show("banka", "t_taksit_odeme_tarihi"));
         Assert.Equal("disabled", s.Show("banka", "b_taksit_ode"));
