@@ -175,8 +175,8 @@ public class banka : MonoBehaviour {
 		panelMoney.Parayi_Guncelle ();
 		bankaya_borcum_varmi = true;
 		// 10% interest is added, so borrowing 5000 means 5500 is owed in 10 instalments of 550.
-		float fakizlibor = slider_borc_miktari_belirle.value + ((slider_borc_miktari_belirle.value * 10) / 100);
-		bankaya_borc_miktari = fakizlibor;
+		float faizli_borc = slider_borc_miktari_belirle.value + ((slider_borc_miktari_belirle.value * 10) / 100);
+		bankaya_borc_miktari = faizli_borc;
 		taksit_miktari = bankaya_borc_miktari / 10;
 		kacinci_taksitteyim = 1;
 		// The step the loan was taken on is the base for the due-date sum.
@@ -255,8 +255,8 @@ public class banka : MonoBehaviour {
 		var tarih = Siralama.instance.step;
 		// The due step is the loan step plus the instalments already used plus the 3-step grace.
 		// For example, a loan on step 20 with 10 instalments left gives 23.
-		var odemedate = borcu_aldigim_adim + (10 - taksit_bitmesine_kalan_adim) + 3;
-		year.instance.Taksit_Tarihi_Kontrol (odemedate);
+		var odeme_adimi = borcu_aldigim_adim + (10 - taksit_bitmesine_kalan_adim) + 3;
+		year.instance.Taksit_Tarihi_Kontrol (odeme_adimi);
 
 	}
 

@@ -322,9 +322,9 @@ public class bolge : MonoBehaviour
         {
             
             // The player earns 3 xp for each region gained.
-            int randomDeger = PlayerPrefs.GetInt("xp");
-            randomDeger = randomDeger + 3;
-            PlayerPrefs.SetInt("xp", randomDeger);
+            int xp = PlayerPrefs.GetInt("xp");
+            xp = xp + 3;
+            PlayerPrefs.SetInt("xp", xp);
 
         }
     }
@@ -2697,24 +2697,24 @@ public class bolge : MonoBehaviour
     /// </summary>
     public void Ulke_Adini_Degistir(bolge kim, ulus yeni)
     {
-        int ssss = kim.bolge_countryIndex;
+        int kim_index = kim.bolge_countryIndex;
         if (PlayerPrefs.GetInt("ManuelName") == 1 && yeni == Tercihler.Kendi_ulusum)
         {
             if (!string.IsNullOrEmpty(PlayerPrefs.GetString("ManuelUlkeAdi")))
             {
 
                 string getString = PlayerPrefs.GetString("ManuelUlkeAdi");
-                map.countries[ssss].customLabel = getString;
+                map.countries[kim_index].customLabel = getString;
             }
             else
             {
 
-                map.countries[ssss].customLabel = yeni.Isim;
+                map.countries[kim_index].customLabel = yeni.Isim;
             }
         }
         else
         {
-            map.countries[ssss].customLabel = yeni.Isim; // ULUS ADININ MAPTE GOZUKMESI
+            map.countries[kim_index].customLabel = yeni.Isim; // ULUS ADININ MAPTE GOZUKMESI
         }
 
         // Redraw is called before repainting. The surfaces set in the loop below come after it.

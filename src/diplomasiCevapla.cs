@@ -13,7 +13,7 @@ public class diplomasiCevapla : MonoBehaviour
 
     public static diplomasiCevapla instance;
     public GameObject[] panels;
-    private int adet_baris;
+    private int gosterilen_satir;
     private bool dost_dort_oldumu, liste_Doldumu;
 
     
@@ -37,7 +37,7 @@ public class diplomasiCevapla : MonoBehaviour
 	/// </summary>
 	public void Kontrol_Et()
     {
-        adet_baris = 0;
+        gosterilen_satir = 0;
         dost_dort_oldumu = false;
         liste_Doldumu = false;
         // Seven or more offers drops the oldest and recurses, so at most six are shown, matching
@@ -58,7 +58,7 @@ public class diplomasiCevapla : MonoBehaviour
                         panels[i].transform.GetChild(2).gameObject.GetComponent<Text>().text = GelenDiplomasiler.instance.gelendiplomasi_listesi[i].Kim.Isim;
                         panels[i].transform.GetChild(3).gameObject.SetActive(true);
                         panels[i].transform.GetChild(4).gameObject.SetActive(true);
-                        adet_baris++;
+                        gosterilen_satir++;
                     }
                     else {
                         dost_dort_oldumu = true;
@@ -66,8 +66,8 @@ public class diplomasiCevapla : MonoBehaviour
                     
                 }else if (GelenDiplomasiler.instance.gelendiplomasi_listesi[i].DiplomasiTipi == 1)
                 {
-                    // Six caps the visible rows; adet_baris counts both offer types.
-                    if (adet_baris < 6)
+                    // Six caps the visible rows; gosterilen_satir counts both offer types.
+                    if (gosterilen_satir < 6)
                     {
                         panels[i].SetActive(true);
                         panels[i].transform.GetChild(0).gameObject.SetActive(false);
@@ -75,7 +75,7 @@ public class diplomasiCevapla : MonoBehaviour
                         panels[i].transform.GetChild(2).gameObject.GetComponent<Text>().text = GelenDiplomasiler.instance.gelendiplomasi_listesi[i].Kim.Isim;
                         panels[i].transform.GetChild(3).gameObject.SetActive(true);
                         panels[i].transform.GetChild(4).gameObject.SetActive(true);
-                        adet_baris++;
+                        gosterilen_satir++;
                     }
                     else
                     {

@@ -48,8 +48,8 @@ public class dusmanlaBaris : MonoBehaviour
     public Button b_gold0;
     public Button b_gold1;
 
-    int deger;
-    int deger2;
+    int ateskes_altin;
+    int baris_altin;
 
     int altin_mik;
 
@@ -75,7 +75,7 @@ public class dusmanlaBaris : MonoBehaviour
     public void Dusmanla_Anlasma_Tiklandi()
     {
         savastamiyim_ = false;
-        deger = 1;
+        ateskes_altin = 1;
         // The gold balance is read once here. The gold buttons are enabled against this snapshot,
         // not against the live value.
         altin_mik = PlayerPrefs.GetInt("Kasam");
@@ -121,13 +121,13 @@ public class dusmanlaBaris : MonoBehaviour
                 // ceasefire or 2 for peace. Integer division drops the remainder. Example: a
                 // 300.000 ceasefire costs 0 + 1 = 1 gold, and a 900.000 peace costs 1 + 2 = 3
                 // gold.
-                deger = ateskes_bedeli / 500000 + 1;
-                deger2 = baris_bedeli / 500000 + 2;
+                ateskes_altin = ateskes_bedeli / 500000 + 1;
+                baris_altin = baris_bedeli / 500000 + 2;
 
-                t_gold0.text = deger.ToString();
-                t_gold1.text = deger2.ToString();
+                t_gold0.text = ateskes_altin.ToString();
+                t_gold1.text = baris_altin.ToString();
 
-                if (altin_mik >= deger)
+                if (altin_mik >= ateskes_altin)
                 {
                     b_gold0.interactable = true;
                 }
@@ -136,7 +136,7 @@ public class dusmanlaBaris : MonoBehaviour
                     b_gold0.interactable = false;
                 }
 
-                if (altin_mik >= deger2)
+                if (altin_mik >= baris_altin)
                 {
                     b_gold1.interactable = true;
                 }
@@ -173,13 +173,13 @@ public class dusmanlaBaris : MonoBehaviour
                 grain_baris.text = baris_tahil.ToString().formatStringWithDot();
                 petrol_baris.text = baris_petrol.ToString().formatStringWithDot();
 
-                deger = ateskes_bedeli / 500000 + 1;
-                deger2 = baris_bedeli / 500000 + 2;
+                ateskes_altin = ateskes_bedeli / 500000 + 1;
+                baris_altin = baris_bedeli / 500000 + 2;
 
-                t_gold0.text = deger.ToString();
-                t_gold1.text = deger2.ToString();
+                t_gold0.text = ateskes_altin.ToString();
+                t_gold1.text = baris_altin.ToString();
 
-                if (altin_mik >= deger)
+                if (altin_mik >= ateskes_altin)
                 {
                     b_gold0.interactable = true;
                 }
@@ -188,7 +188,7 @@ public class dusmanlaBaris : MonoBehaviour
                     b_gold0.interactable = false;
                 }
 
-                if (altin_mik >= deger2)
+                if (altin_mik >= baris_altin)
                 {
                     b_gold1.interactable = true;
                 }
@@ -315,8 +315,8 @@ public class dusmanlaBaris : MonoBehaviour
         Ateskesler.instance.ateskes_listesi.Add(ateskes);
 
         //Ateskes bedeli ödeniyor.
-        int deger_x = PlayerPrefs.GetInt("Kasam") - deger;
-        PlayerPrefs.SetInt("Kasam", deger_x);
+        int kalan_altin = PlayerPrefs.GetInt("Kasam") - ateskes_altin;
+        PlayerPrefs.SetInt("Kasam", kalan_altin);
 
         Close();
     }
@@ -416,9 +416,9 @@ public class dusmanlaBaris : MonoBehaviour
         }
         #endregion
 
-        // Uses deger2, the peace gold price, not the ceasefire price.
-        int deger_x = PlayerPrefs.GetInt("Kasam") - deger2;
-        PlayerPrefs.SetInt("Kasam", deger_x);
+        // Uses baris_altin, the peace gold price, not the ceasefire price.
+        int kalan_altin = PlayerPrefs.GetInt("Kasam") - baris_altin;
+        PlayerPrefs.SetInt("Kasam", kalan_altin);
 
         Close();
     }

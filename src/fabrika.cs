@@ -14,7 +14,7 @@ public class fabrika : MonoBehaviour
     public GameObject dropdown2;
     string secilen_bolge2;
     bolge bolge_2;
-    List<string> ulus_list;
+    List<string> bolge_list;
 
     public Text text_now, text_next, text_cost,
         text_next_piyade, text_next_tank, text_next_fatar, text_next_helikopter, text_next_jet;
@@ -38,7 +38,7 @@ public class fabrika : MonoBehaviour
     void Start()
     {
         ulus_secim_list = new List<string>();
-        ulus_list = new List<string>();
+        bolge_list = new List<string>();
 
         tum_uluslar = new List<ulus>();
     }
@@ -172,15 +172,15 @@ public class fabrika : MonoBehaviour
             send_to_esit.interactable = true;
         }
 
-        ulus_list.Clear();
+        bolge_list.Clear();
 
         foreach (bolge b in Tercihler.Kendi_ulusum.ulusun_bolgeleri)
         {
-            ulus_list.Add(b.gameObject.name);
+            bolge_list.Add(b.gameObject.name);
         }
 
         dropdown2.GetComponent<Dropdown>().ClearOptions();
-        dropdown2.GetComponent<Dropdown>().AddOptions(ulus_list);
+        dropdown2.GetComponent<Dropdown>().AddOptions(bolge_list);
 
         text_piyade.text = silahFabrikasi.instance.fabrika_mevcut_piyade.ToString().formatStringWithDot();
         text_tank.text = silahFabrikasi.instance.fabrika_mevcut_tank.ToString().formatStringWithDot();

@@ -55,7 +55,7 @@ public class panelAttack : MonoBehaviour {
     float ks_piyade, ks_tank, ks_fatar, ks_helikopter, ks_jet;
     bool yetersiz_petrol;
     public GameObject yetersiz_p_t;
-    bool durum2;
+    bool sadece_deniz_yolu;
     int nukleer_sayisi;
     bool nucleer_durum;
     int saldiracak_bolgenin_id;
@@ -80,7 +80,7 @@ public class panelAttack : MonoBehaviour {
     /// use fixed costs written inline there.
     /// </summary>
     void Start () {
-        durum2 = false;
+        sadece_deniz_yolu = false;
         durdur = false;
         yetersiz_petrol = false;
         durum2_denizalti = false;
@@ -138,14 +138,14 @@ public class panelAttack : MonoBehaviour {
         {
             if (s_piyade_control || s_tank_control || s_fuzeAtar_control || s_helikopter_control || s_jet_control || s_tasima_gemisi_control || s_ucak_gemisi_control || s_nakliye_ucagi_control)
             {
-                if (durum2 == false && yetersiz_petrol == false)
+                if (sadece_deniz_yolu == false && yetersiz_petrol == false)
                 {
                     b_saldir.GetComponent<Button>().interactable = true;
                 }
                 else
                 {
                    
-                    // durum2 is set only when the regions are not adjacent but both have a coast.
+                    // sadece_deniz_yolu is set only when the regions are not adjacent but both have a coast.
                     // In that case only ships or transport planes may open the attack; land units
                     // alone keep the button disabled.
                     if ((s_tasima_gemisi_control || s_ucak_gemisi_control || s_nakliye_ucagi_control) && (yetersiz_petrol == false))
@@ -427,7 +427,7 @@ public class panelAttack : MonoBehaviour {
         nucleer_toggle.isOn = false;
         nucleer_toggle_denizalti.isOn = false;
         nucleer_durum = false;
-        durum2 = false;
+        sadece_deniz_yolu = false;
         saldiracak_bolgenin_id = id;
         // The attacker is looked up by the name shown in the chosen slot. Region GameObject names
         // must be unique and must match the listed text.
@@ -561,7 +561,7 @@ public class panelAttack : MonoBehaviour {
                     nucleer_toggle_denizalti.interactable = true;
                 }
                 panel_important.SetActive(true);
-                durum2 = true;
+                sadece_deniz_yolu = true;
             }
             else
             {

@@ -758,17 +758,15 @@ public class panelBirlik : MonoBehaviour {
                             int helikopterSayisi = (item.GetComponent<helikopter>().bolgenin_helikopter_sayisi * 40) / 100;
                             int fuzeAtarSayisi = (item.GetComponent<fuzeAtar>().bolgenin_fuzeAtar_sayisi * 40) / 100;
 
-                            int fuzeAtarNo = 0;
-                            int piyadeNo = 0;
-                            int tankNo = 0;
-                            int helikopterNo = 0;
-                            int jetNo = 0;
+                            int tasimaGemisiSayisi = 0;
+                            int nukleer = 0;
+                            int nukleerTip = 0;
+                            int ucakGemisiSayisi = 0;
+                            int nakliyeUcagiSayisi = 0;
 
-                            // The unit numbering fields all start at zero, and the count of
-                            // carrier ships is not set here, so what is taken from tasimaGemisi
-                            // depends on what Sefer itself holds.
-                            Sefer seferR = new Sefer(item, item2, piyadeSayisi, tankSayisi, fuzeAtarSayisi, helikopterSayisi, jetSayisi, fuzeAtarNo,
-                               item.bolgenin_ulusu, piyadeNo, tankNo, helikopterNo, jetNo);
+                            // No ships, planes or nuclear strike go with this expedition.
+                            Sefer seferR = new Sefer(item, item2, piyadeSayisi, tankSayisi, fuzeAtarSayisi, helikopterSayisi, jetSayisi, tasimaGemisiSayisi,
+                               item.bolgenin_ulusu, nukleer, nukleerTip, ucakGemisiSayisi, nakliyeUcagiSayisi);
                             
 
                             // Units leave the source region as soon as the expedition is created,

@@ -141,7 +141,7 @@ public class panelDestek : MonoBehaviour {
 
     private bool s_tasima_gemisi_control;
 
-    private bool durum2;
+    private bool komsu_degil;
 
     private int nukleer_sayisi;
 
@@ -218,13 +218,13 @@ public class panelDestek : MonoBehaviour {
     }
 
     void Start() {
-        durum2 = false;
+        komsu_degil = false;
         durdur = false;
     }
     void Update() {
         // button enabling
         if (s_piyade_control || s_tank_control || s_fuzeAtar_control || s_helikopter_control || s_jet_control || s_tasima_gemisi_control) {
-            if (!durum2) {
+            if (!komsu_degil) {
                 b_saldir.GetComponent<Button>().interactable = true;
             } else if (s_jet_control || s_tasima_gemisi_control) {
                 b_saldir.GetComponent<Button>().interactable = true;
@@ -285,10 +285,10 @@ public class panelDestek : MonoBehaviour {
         p_muttefikten_destek.SetActive(true);
         // Random.Range with int arguments excludes the upper bound, so the index always falls
         // within the nation's region list. The loop only copies out that one element.
-        int random_number_savunan_bolge = UnityEngine.Random.Range(0, hedef_bolge.bolgenin_ulusu.ulusun_bolgeleri.Count);
+        int random_number_destekci_bolge = UnityEngine.Random.Range(0, hedef_bolge.bolgenin_ulusu.ulusun_bolgeleri.Count);
 
         for (int i = 0; i < hedef_bolge.bolgenin_ulusu.ulusun_bolgeleri.Count; i++) {
-            if (i == random_number_savunan_bolge) {
+            if (i == random_number_destekci_bolge) {
                 destekci_bolge = hedef_bolge.bolgenin_ulusu.ulusun_bolgeleri[i];
             }
         }
@@ -301,9 +301,9 @@ public class panelDestek : MonoBehaviour {
         }
         // The receiving region is drawn at random from the player's own regions. It does not have
         // to be the selected target region.
-        int random_number_asker_gonderen = UnityEngine.Random.Range(0, Tercihler.Kendi_ulusum.ulusun_bolgeleri.Count);
+        int random_number_benim_bolgem = UnityEngine.Random.Range(0, Tercihler.Kendi_ulusum.ulusun_bolgeleri.Count);
         for (int i = 0; i < Tercihler.Kendi_ulusum.ulusun_bolgeleri.Count; i++) {
-            if (i == random_number_asker_gonderen) {
+            if (i == random_number_benim_bolgem) {
                 benim_bolgem = Tercihler.Kendi_ulusum.ulusun_bolgeleri[i];
             }
         }
@@ -497,7 +497,7 @@ public class panelDestek : MonoBehaviour {
         p_ust.SetActive(false);
         p_Panel.SetActive(false);
         p_askerSec.SetActive(true);
-        durum2 = false;
+        komsu_degil = false;
         saldiracak_bolgenin_id = id;
         // The sender is found by its GameObject name through the slot text, so slot labels must
         // equal region object names.
@@ -599,7 +599,7 @@ public class panelDestek : MonoBehaviour {
             slider_helikopter_sayisi_belirle.enabled = false;
             slider_jet_sayisi_belirle.enabled = true;
             slider_tasimaGemisi_sayisi_belirle.enabled = true;
-            durum2 = true;
+            komsu_degil = true;
         } else if (saldiran_bolge.denize_kiyisi_var == false || hedef_bolge.denize_kiyisi_var == false) {
             slider_piyade_sayisi_belirle.enabled = false;
             slider_tank_sayisi_belirle.enabled = false;
@@ -607,7 +607,7 @@ public class panelDestek : MonoBehaviour {
             slider_helikopter_sayisi_belirle.enabled = false;
             slider_jet_sayisi_belirle.enabled = true;
             slider_tasimaGemisi_sayisi_belirle.enabled = false;
-            durum2 = true;
+            komsu_degil = true;
         } else {
             Close();
         }

@@ -13,7 +13,7 @@ public class panelNews : MonoBehaviour
     public Image[] image;
     public Text[] Sonuc;
     public GameObject[] sonuc_;
-    int say,toplam,kalan,myk;
+    int say,toplam,kalan,siradaki_satir;
     public Scrollbar scrollbar_;
     // Start is called before the first frame update
     void Start()
@@ -113,9 +113,9 @@ public class panelNews : MonoBehaviour
     {
         Temizle();
         say = 0;
-        // myk is the next free row, so entries that pass the filter are packed to the top without
+        // siradaki_satir is the next free row, so entries that pass the filter are packed to the top without
         // gaps.
-        myk = 0;
+        siradaki_satir = 0;
 
         if (Haberler.instance.haberler.Count < 100)
         {
@@ -124,19 +124,19 @@ public class panelNews : MonoBehaviour
                 // An entry is shown if the nation on either side is in the player's dostlar list.
                 if (Tercihler.Kendi_ulusum.dostlar.Contains(Haberler.instance.haberler[i].Kim.bolgenin_ulusu) || Tercihler.Kendi_ulusum.dostlar.Contains(Haberler.instance.haberler[i].Nereye.bolgenin_ulusu))
                 {
-                    sonuc_[myk].transform.GetChild(0).GetComponent<Text>().text = Haberler.instance.haberler[i].Kim.name;
-                    sonuc_[myk].transform.GetChild(1).GetComponent<Text>().text = Haberler.instance.haberler[i].Nereye.name;
-                    sonuc_[myk].transform.GetChild(2).gameObject.SetActive(true);
+                    sonuc_[siradaki_satir].transform.GetChild(0).GetComponent<Text>().text = Haberler.instance.haberler[i].Kim.name;
+                    sonuc_[siradaki_satir].transform.GetChild(1).GetComponent<Text>().text = Haberler.instance.haberler[i].Nereye.name;
+                    sonuc_[siradaki_satir].transform.GetChild(2).gameObject.SetActive(true);
                     if (Haberler.instance.haberler[i].Sefer_Sonuc == 1)
                     {
-                        sonuc_[myk].transform.GetChild(3).GetComponent<Text>().text = "Successful";
+                        sonuc_[siradaki_satir].transform.GetChild(3).GetComponent<Text>().text = "Successful";
                     }
                     else if (Haberler.instance.haberler[i].Sefer_Sonuc == 0)
                     {
-                        sonuc_[myk].transform.GetChild(3).GetComponent<Text>().text = "Lost";
+                        sonuc_[siradaki_satir].transform.GetChild(3).GetComponent<Text>().text = "Lost";
                     }
                     say++;
-                    myk++;
+                    siradaki_satir++;
                 }
             }
             kalan = toplam - say;
@@ -156,19 +156,19 @@ public class panelNews : MonoBehaviour
                 // when more matching entries exist further down.
                 if (Tercihler.Kendi_ulusum.dostlar.Contains(Haberler.instance.haberler[i].Kim.bolgenin_ulusu) || Tercihler.Kendi_ulusum.dostlar.Contains(Haberler.instance.haberler[i].Nereye.bolgenin_ulusu))
                 {
-                    sonuc_[myk].transform.GetChild(0).GetComponent<Text>().text = Haberler.instance.haberler[i].Kim.name;
-                    sonuc_[myk].transform.GetChild(1).GetComponent<Text>().text = Haberler.instance.haberler[i].Nereye.name;
-                    sonuc_[myk].transform.GetChild(2).gameObject.SetActive(true);
+                    sonuc_[siradaki_satir].transform.GetChild(0).GetComponent<Text>().text = Haberler.instance.haberler[i].Kim.name;
+                    sonuc_[siradaki_satir].transform.GetChild(1).GetComponent<Text>().text = Haberler.instance.haberler[i].Nereye.name;
+                    sonuc_[siradaki_satir].transform.GetChild(2).gameObject.SetActive(true);
                     if (Haberler.instance.haberler[i].Sefer_Sonuc == 1)
                     {
-                        sonuc_[myk].transform.GetChild(3).GetComponent<Text>().text = "Successful";
+                        sonuc_[siradaki_satir].transform.GetChild(3).GetComponent<Text>().text = "Successful";
                     }
                     else if (Haberler.instance.haberler[i].Sefer_Sonuc == 0)
                     {
-                        sonuc_[myk].transform.GetChild(3).GetComponent<Text>().text = "Lost";
+                        sonuc_[siradaki_satir].transform.GetChild(3).GetComponent<Text>().text = "Lost";
                     }
                     say++;
-                    myk++;
+                    siradaki_satir++;
                 }
             }
             kalan = toplam - say;
@@ -256,7 +256,7 @@ public class panelNews : MonoBehaviour
     public void War_My()
     {
         Temizle();
-        myk = 0;
+        siradaki_satir = 0;
         say = 0;
 
         if (Haberler.instance.haberler.Count < 100)
@@ -266,19 +266,19 @@ public class panelNews : MonoBehaviour
                 // The player's nation is matched by reference on either side of the battle.
                 if (Haberler.instance.haberler[i].Kim.bolgenin_ulusu == Tercihler.Kendi_ulusum || Haberler.instance.haberler[i].Nereye.bolgenin_ulusu == Tercihler.Kendi_ulusum)
                 {
-                    sonuc_[myk].transform.GetChild(0).GetComponent<Text>().text = Haberler.instance.haberler[i].Kim.name;
-                    sonuc_[myk].transform.GetChild(1).GetComponent<Text>().text = Haberler.instance.haberler[i].Nereye.name;
-                    sonuc_[myk].transform.GetChild(2).gameObject.SetActive(true);
+                    sonuc_[siradaki_satir].transform.GetChild(0).GetComponent<Text>().text = Haberler.instance.haberler[i].Kim.name;
+                    sonuc_[siradaki_satir].transform.GetChild(1).GetComponent<Text>().text = Haberler.instance.haberler[i].Nereye.name;
+                    sonuc_[siradaki_satir].transform.GetChild(2).gameObject.SetActive(true);
                     if (Haberler.instance.haberler[i].Sefer_Sonuc == 1)
                     {
-                        sonuc_[myk].transform.GetChild(3).GetComponent<Text>().text = "Successful";
+                        sonuc_[siradaki_satir].transform.GetChild(3).GetComponent<Text>().text = "Successful";
                     }
                     else if (Haberler.instance.haberler[i].Sefer_Sonuc == 0)
                     {
-                        sonuc_[myk].transform.GetChild(3).GetComponent<Text>().text = "Lost";
+                        sonuc_[siradaki_satir].transform.GetChild(3).GetComponent<Text>().text = "Lost";
                     }
                     say++;
-                    myk++;
+                    siradaki_satir++;
                 }
             }
             kalan = toplam - say;
@@ -296,19 +296,19 @@ public class panelNews : MonoBehaviour
             {
                 if (Haberler.instance.haberler[i].Kim.bolgenin_ulusu == Tercihler.Kendi_ulusum || Haberler.instance.haberler[i].Nereye.bolgenin_ulusu == Tercihler.Kendi_ulusum)
                 {
-                    sonuc_[myk].transform.GetChild(0).GetComponent<Text>().text = Haberler.instance.haberler[i].Kim.name;
-                    sonuc_[myk].transform.GetChild(1).GetComponent<Text>().text = Haberler.instance.haberler[i].Nereye.name;
-                    sonuc_[myk].transform.GetChild(2).gameObject.SetActive(true);
+                    sonuc_[siradaki_satir].transform.GetChild(0).GetComponent<Text>().text = Haberler.instance.haberler[i].Kim.name;
+                    sonuc_[siradaki_satir].transform.GetChild(1).GetComponent<Text>().text = Haberler.instance.haberler[i].Nereye.name;
+                    sonuc_[siradaki_satir].transform.GetChild(2).gameObject.SetActive(true);
                     if (Haberler.instance.haberler[i].Sefer_Sonuc == 1)
                     {
-                        sonuc_[myk].transform.GetChild(3).GetComponent<Text>().text = "Successful";
+                        sonuc_[siradaki_satir].transform.GetChild(3).GetComponent<Text>().text = "Successful";
                     }
                     else if (Haberler.instance.haberler[i].Sefer_Sonuc == 0)
                     {
-                        sonuc_[myk].transform.GetChild(3).GetComponent<Text>().text = "Lost";
+                        sonuc_[siradaki_satir].transform.GetChild(3).GetComponent<Text>().text = "Lost";
                     }
                     say++;
-                    myk++;
+                    siradaki_satir++;
                 }
             }
             kalan = toplam - say;
@@ -326,7 +326,7 @@ public class panelNews : MonoBehaviour
     {
         Temizle();
         say = 0;
-        myk = 0;
+        siradaki_satir = 0;
 
         // This list shows the player's current relations, built from all nations rather than from
         // news entries. More than 100 qualifying nations would overrun sonuc_.
@@ -335,14 +335,14 @@ public class panelNews : MonoBehaviour
             // Nations with no relation, and nations with no regions left, are skipped.
             if (Tercihler.Kendi_ulusum.Iliski_Kontrol(Tercihler.butun_uluslar[i]) != Diplomacy_Durum.Yok && Tercihler.butun_uluslar[i].ulusun_bolgeleri.Count > 0)
             {
-                sonuc_[myk].transform.GetChild(0).GetComponent<Text>().text = Tercihler.Kendi_ulusum.Isim;
-                sonuc_[myk].transform.GetChild(1).GetComponent<Text>().text = Tercihler.butun_uluslar[i].Isim;
-                sonuc_[myk].transform.GetChild(2).gameObject.SetActive(true);
+                sonuc_[siradaki_satir].transform.GetChild(0).GetComponent<Text>().text = Tercihler.Kendi_ulusum.Isim;
+                sonuc_[siradaki_satir].transform.GetChild(1).GetComponent<Text>().text = Tercihler.butun_uluslar[i].Isim;
+                sonuc_[siradaki_satir].transform.GetChild(2).gameObject.SetActive(true);
                 // Iliski_Kontrol is called again for each branch; any state other than Savas,
                 // Ateskes or Baris leaves the result text empty.
                 if (Tercihler.Kendi_ulusum.Iliski_Kontrol(Tercihler.butun_uluslar[i]) == Diplomacy_Durum.Savas)
                 {
-                    sonuc_[myk].transform.GetChild(3).GetComponent<Text>().text = "War";
+                    sonuc_[siradaki_satir].transform.GetChild(3).GetComponent<Text>().text = "War";
                 }
                 else if (Tercihler.Kendi_ulusum.Iliski_Kontrol(Tercihler.butun_uluslar[i]) == Diplomacy_Durum.Ateskes)
                 {
@@ -353,20 +353,20 @@ public class panelNews : MonoBehaviour
                         if (Ateskesler.instance.ateskes_listesi[j].Kim == Tercihler.Kendi_ulusum && Ateskesler.instance.ateskes_listesi[j].Nereye == Tercihler.butun_uluslar[i])
                         {
                             // For example, an AteskesSay of 3 shows as "Truce(3)".
-                            sonuc_[myk].transform.GetChild(3).GetComponent<Text>().text = "Truce(" + Ateskesler.instance.ateskes_listesi[j].AteskesSay.ToString() + ")";
+                            sonuc_[siradaki_satir].transform.GetChild(3).GetComponent<Text>().text = "Truce(" + Ateskesler.instance.ateskes_listesi[j].AteskesSay.ToString() + ")";
                         }
                         else if (Ateskesler.instance.ateskes_listesi[j].Nereye == Tercihler.Kendi_ulusum && Ateskesler.instance.ateskes_listesi[j].Kim == Tercihler.butun_uluslar[i])
                         {
-                            sonuc_[myk].transform.GetChild(3).GetComponent<Text>().text = "Truce(" + Ateskesler.instance.ateskes_listesi[j].AteskesSay.ToString() + ")";
+                            sonuc_[siradaki_satir].transform.GetChild(3).GetComponent<Text>().text = "Truce(" + Ateskesler.instance.ateskes_listesi[j].AteskesSay.ToString() + ")";
                         }
                     }
                 }
                 else if (Tercihler.Kendi_ulusum.Iliski_Kontrol(Tercihler.butun_uluslar[i]) == Diplomacy_Durum.Baris)
                 {
-                    sonuc_[myk].transform.GetChild(3).GetComponent<Text>().text = "Ally";
+                    sonuc_[siradaki_satir].transform.GetChild(3).GetComponent<Text>().text = "Ally";
                 }                
                 say++;
-                myk++;
+                siradaki_satir++;
             }
         }
         kalan = toplam - say;

@@ -330,11 +330,11 @@ public class petrol : MonoBehaviour
     }
     void Petrol_Listesi_Olustur()
     {
-        int a = 0;
+        int miktar = 0;
         for (int i = 0; i < 10; i++)
         {
-            a += 100;
-            petrol_list.Add(a.ToString());
+            miktar += 100;
+            petrol_list.Add(miktar.ToString());
         }
     }
     void TumUluslariAl()
@@ -436,11 +436,11 @@ public class petrol : MonoBehaviour
 
     public void Sell_Petrol()
     {
-        // The nation is found by its display name: GameObject.Find(selectedAlly) must hit an
+        // The nation is found by its display name: GameObject.Find(secilenIsim) must hit an
         // object carrying a bolge whose bolgenin_ulusu is that nation, otherwise GetComponent on a
         // null result throws before any oil or money moves.
-        string selectedAlly = dropdown_petrol.GetComponent<Dropdown>().options[dropdown_petrol.GetComponent<Dropdown>().value].text;
-        petrol_satilacak_ulus = GameObject.Find(selectedAlly).GetComponent<bolge>().bolgenin_ulusu;
+        string secilenIsim = dropdown_petrol.GetComponent<Dropdown>().options[dropdown_petrol.GetComponent<Dropdown>().value].text;
+        petrol_satilacak_ulus = GameObject.Find(secilenIsim).GetComponent<bolge>().bolgenin_ulusu;
               
         Tercihler.Kendi_ulusum.ulusun_petrol_miktari -= satilacak_petrol_miktari;
         Petrol_Miktari_Guncelle();

@@ -497,67 +497,67 @@ public class sabotaj : MonoBehaviour {
         // The receiving nation is looked up by the object name "ulus" + region name, so every
         // region must have a matching nation object or this lookup throws. The region goes to that
         // nation, not to the player.
-        ulus benim= GameObject.Find("ulus" + secilen_bolge.name).GetComponent<ulus>();
+        ulus yeni_sahibi= GameObject.Find("ulus" + secilen_bolge.name).GetComponent<ulus>();
 
         //secilen_bolgenin ulusunu benimkiyle değiştir
-        Ulke_Adini_Degistir(secilen_bolge, benim);
+        Ulke_Adini_Degistir(secilen_bolge, yeni_sahibi);
 
         //haritada değiştir
-        secilen_bolge.Ulus_Degistir(benim);
+        secilen_bolge.Ulus_Degistir(yeni_sahibi);
         // Ulus_Degistir must run first so that bolgenin_ulusu already holds the new owner when its
         // colour is read here.
         map.ToggleCountrySurface(secilen_bolge.name, true, secilen_bolge.bolgenin_ulusu.Renk);
 
         //arayı düzelt
-        Tercihler.Kendi_ulusum.Iliski_Duzeltme(benim, Diplomacy_Durum.Baris);
-        benim.Iliski_Duzeltme(Tercihler.Kendi_ulusum, Diplomacy_Durum.Baris);
+        Tercihler.Kendi_ulusum.Iliski_Duzeltme(yeni_sahibi, Diplomacy_Durum.Baris);
+        yeni_sahibi.Iliski_Duzeltme(Tercihler.Kendi_ulusum, Diplomacy_Durum.Baris);
 
-        if (benim.ulusun_dusmanlari.Contains(Tercihler.Kendi_ulusum))
+        if (yeni_sahibi.ulusun_dusmanlari.Contains(Tercihler.Kendi_ulusum))
         {
-            benim.ulusun_dusmanlari.Remove(Tercihler.Kendi_ulusum);
+            yeni_sahibi.ulusun_dusmanlari.Remove(Tercihler.Kendi_ulusum);
         }
-        if (!benim.dostlar.Contains(Tercihler.Kendi_ulusum))
+        if (!yeni_sahibi.dostlar.Contains(Tercihler.Kendi_ulusum))
         {
-            benim.dostlar.Add(Tercihler.Kendi_ulusum);
+            yeni_sahibi.dostlar.Add(Tercihler.Kendi_ulusum);
         }
 
-        if (Tercihler.Kendi_ulusum.ulusun_dusmanlari.Contains(benim))
+        if (Tercihler.Kendi_ulusum.ulusun_dusmanlari.Contains(yeni_sahibi))
         {
-            Tercihler.Kendi_ulusum.ulusun_dusmanlari.Remove(benim);
+            Tercihler.Kendi_ulusum.ulusun_dusmanlari.Remove(yeni_sahibi);
         }
-        if (!Tercihler.Kendi_ulusum.dostlar.Contains(benim))
+        if (!Tercihler.Kendi_ulusum.dostlar.Contains(yeni_sahibi))
         {
-            Tercihler.Kendi_ulusum.dostlar.Add(benim);
+            Tercihler.Kendi_ulusum.dostlar.Add(yeni_sahibi);
         }
 
 
         // The new owner starts with its capital marked as not lost and the counter reset to 3, as
         // a freshly restored nation.
-        benim.ulus_baskenti_kaybettimi = false;
-        benim.ulusun_baskenti_kim_aldi = null;
-        benim.ulus_baskenti_kaybettiyse_say = 3;
+        yeni_sahibi.ulus_baskenti_kaybettimi = false;
+        yeni_sahibi.ulusun_baskenti_kim_aldi = null;
+        yeni_sahibi.ulus_baskenti_kaybettiyse_say = 3;
 
         // The new owner and the rival are set to no relation and removed from each other's enemy
         // and friend lists in both directions.
-        secilen_ulus.Iliski_Duzeltme(benim, Diplomacy_Durum.Yok);
-        benim.Iliski_Duzeltme(secilen_ulus, Diplomacy_Durum.Yok);
+        secilen_ulus.Iliski_Duzeltme(yeni_sahibi, Diplomacy_Durum.Yok);
+        yeni_sahibi.Iliski_Duzeltme(secilen_ulus, Diplomacy_Durum.Yok);
 
-        if (benim.ulusun_dusmanlari.Contains(secilen_ulus))
+        if (yeni_sahibi.ulusun_dusmanlari.Contains(secilen_ulus))
         {
-            benim.ulusun_dusmanlari.Remove(secilen_ulus);
+            yeni_sahibi.ulusun_dusmanlari.Remove(secilen_ulus);
         }
-        if (benim.dostlar.Contains(secilen_ulus))
+        if (yeni_sahibi.dostlar.Contains(secilen_ulus))
         {
-            benim.dostlar.Remove(secilen_ulus);
+            yeni_sahibi.dostlar.Remove(secilen_ulus);
         }
 
-        if (secilen_ulus.ulusun_dusmanlari.Contains(benim))
+        if (secilen_ulus.ulusun_dusmanlari.Contains(yeni_sahibi))
         {
-            secilen_ulus.ulusun_dusmanlari.Remove(benim);
+            secilen_ulus.ulusun_dusmanlari.Remove(yeni_sahibi);
         }
-        if (secilen_ulus.dostlar.Contains(benim))
+        if (secilen_ulus.dostlar.Contains(yeni_sahibi))
         {
-            secilen_ulus.dostlar.Remove(benim);
+            secilen_ulus.dostlar.Remove(yeni_sahibi);
         }
     }
 

@@ -280,13 +280,13 @@ public class tahil : MonoBehaviour
     /// </summary>
     public void Dropdown_Degisti()
     {
-       int a =  dropdown.GetComponent<Dropdown>().value;
+       int index =  dropdown.GetComponent<Dropdown>().value;
 
         // Price multiplier: 30000 grain costs 60000.
         int carpan2 = 2;
 
-        if (ulke_list.Count > a ) {
-            if(a == 0)
+        if (ulke_list.Count > index ) {
+            if(index == 0)
             {
                 satin_alinacak_miktar = 10000;
                 satin_alma_fiyati_kb = satin_alinacak_miktar * carpan2;
@@ -295,7 +295,7 @@ public class tahil : MonoBehaviour
                 satin_alinacak_ulus.text = satin_alinan_ulus.Isim; 
                 Button_Kontrol();
 
-            }else if(a == 1)
+            }else if(index == 1)
             {
                 satin_alinacak_miktar = 20000;
                 satin_alma_fiyati_kb = satin_alinacak_miktar * carpan2;
@@ -305,7 +305,7 @@ public class tahil : MonoBehaviour
                 Button_Kontrol();
 
             }
-            else if(a == 2)
+            else if(index == 2)
             {
                satin_alinacak_miktar = 30000;
                 satin_alma_fiyati_kb = satin_alinacak_miktar * carpan2;
@@ -314,7 +314,7 @@ public class tahil : MonoBehaviour
                 satin_alinacak_ulus.text = satin_alinan_ulus.Isim;
                 Button_Kontrol();
             }
-            else if(a == 3)
+            else if(index == 3)
             {
                  satin_alinacak_miktar = 40000;
                 satin_alma_fiyati_kb = satin_alinacak_miktar * carpan2;
@@ -323,7 +323,7 @@ public class tahil : MonoBehaviour
                 satin_alinacak_ulus.text = satin_alinan_ulus.Isim;
                 Button_Kontrol();
             }
-            else if(a == 4)
+            else if(index == 4)
             {
                  satin_alinacak_miktar = 50000;
                 satin_alma_fiyati_kb = satin_alinacak_miktar * carpan2;
@@ -332,7 +332,7 @@ public class tahil : MonoBehaviour
                 satin_alinacak_ulus.text = satin_alinan_ulus.Isim;
                 Button_Kontrol();
             }
-            else if(a == 5)
+            else if(index == 5)
             {
                  satin_alinacak_miktar = 60000;
                 satin_alma_fiyati_kb = satin_alinacak_miktar * carpan2;
@@ -341,7 +341,7 @@ public class tahil : MonoBehaviour
                 satin_alinacak_ulus.text = satin_alinan_ulus.Isim;
                 Button_Kontrol();
             }
-            else if(a == 6)
+            else if(index == 6)
             {
                  satin_alinacak_miktar = 70000;
                 satin_alma_fiyati_kb = satin_alinacak_miktar * carpan2;
@@ -350,7 +350,7 @@ public class tahil : MonoBehaviour
                 satin_alinacak_ulus.text = satin_alinan_ulus.Isim;
                 Button_Kontrol();
             }
-            else if(a == 7)
+            else if(index == 7)
             {
                  satin_alinacak_miktar = 80000;
                 satin_alma_fiyati_kb = satin_alinacak_miktar * carpan2;
@@ -359,7 +359,7 @@ public class tahil : MonoBehaviour
                 satin_alinacak_ulus.text = satin_alinan_ulus.Isim;
                 Button_Kontrol();
             }
-            else if(a == 8)
+            else if(index == 8)
             {
                  satin_alinacak_miktar = 90000;
                 satin_alma_fiyati_kb = satin_alinacak_miktar * carpan2;
@@ -368,7 +368,7 @@ public class tahil : MonoBehaviour
                 satin_alinacak_ulus.text = satin_alinan_ulus.Isim;
                 Button_Kontrol();
             }
-            else if(a == 9)
+            else if(index == 9)
             {
                  satin_alinacak_miktar = 100000;
                 satin_alma_fiyati_kb = satin_alinacak_miktar * carpan2;

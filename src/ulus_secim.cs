@@ -465,11 +465,11 @@ public class ulus_secim : MonoBehaviour
             // Starting oil uses integer arithmetic, so each term truncates. For example, 10 jets
             // give 40, 10 helicopters give 8, 10 tanks give 4 and 10 launchers give 2, for a total
             // of 54. Fewer than 5 launchers add 0.
-            int jetsayisi = item.ulusun_bolgeleri[0].GetComponent<jet>().bolgenin_jet_sayisi*4;
-            int helisayisi = item.ulusun_bolgeleri[0].GetComponent<helikopter>().bolgenin_helikopter_sayisi*4/5;
-            int tanksayisi = item.ulusun_bolgeleri[0].GetComponent<tank>().bolgenin_tank_sayisi*4/10;
-            int fuzeatarsayisi = item.ulusun_bolgeleri[0].GetComponent<fuzeAtar>().bolgenin_fuzeAtar_sayisi*4/20;
-            int toplamyakit = jetsayisi + helisayisi + tanksayisi + fuzeatarsayisi; 
+            int jetyakit = item.ulusun_bolgeleri[0].GetComponent<jet>().bolgenin_jet_sayisi*4;
+            int heliyakit = item.ulusun_bolgeleri[0].GetComponent<helikopter>().bolgenin_helikopter_sayisi*4/5;
+            int tankyakit = item.ulusun_bolgeleri[0].GetComponent<tank>().bolgenin_tank_sayisi*4/10;
+            int fuzeataryakit = item.ulusun_bolgeleri[0].GetComponent<fuzeAtar>().bolgenin_fuzeAtar_sayisi*4/20;
+            int toplamyakit = jetyakit + heliyakit + tankyakit + fuzeataryakit; 
             item.ulusun_petrol_miktari = toplamyakit;
 
             //yıldızlar kaçtane
