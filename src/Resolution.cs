@@ -85,8 +85,8 @@ public class Resolution : MonoBehaviour
             profil_listesi.Add(profil_isimleri[i]);
         }
 
-        dropdown.GetComponent<Dropdown>().ClearOptions();
-        dropdown.GetComponent<Dropdown>().AddOptions(profil_listesi);
+        dropdown.ClearOptions();
+        dropdown.AddOptions(profil_listesi);
 
         Profil_Control();
         Hangi_Sarki_Kontrol();
@@ -335,7 +335,7 @@ public class Resolution : MonoBehaviour
     /// </summary>
     public void Profil_Control()
     {
-        dropdown.GetComponent<Dropdown>().value = PlayerPrefs.GetInt("PostP");
+        dropdown.value = PlayerPrefs.GetInt("PostP");
     }
 
     /// <summary>
@@ -346,7 +346,7 @@ public class Resolution : MonoBehaviour
     public void DropdownChange()
     {
 
-        PlayerPrefs.SetInt("PostP", dropdown.GetComponent<Dropdown>().value);
+        PlayerPrefs.SetInt("PostP", dropdown.value);
 
         if (PlayerPrefs.GetInt("PostP") == 0)
         {

@@ -217,7 +217,7 @@ public class SaveManager : MonoBehaviour
         {
             // Each region also embeds a full ulusdata of its owner, so nation data is repeated
             // once per region and once per expedition.
-            sahne.bolgeler_data.Add(Import_Bolge(c.GetComponent<bolge>()));
+            sahne.bolgeler_data.Add(Import_Bolge(c));
             foreach (Sefer d in c.bolgenin_seferleri)
             {
                 sahne.sefer_data.Add(Import_Sefer(d));
@@ -272,7 +272,7 @@ public class SaveManager : MonoBehaviour
         }
         foreach (bolge c in Tercihler.butun_bolgeler)
         {
-            sahne.bolgeler_data.Add(Import_Bolge(c.GetComponent<bolge>()));
+            sahne.bolgeler_data.Add(Import_Bolge(c));
             foreach (Sefer d in c.bolgenin_seferleri)
             {
                 sahne.sefer_data.Add(Import_Sefer(d));

@@ -248,8 +248,8 @@ public class dusmanlaBaris : MonoBehaviour
 
     void Savastamiyim()
     {
-        // The relation enum is cast to int and compared with 0 (Yok); Savas is hostile as well.
-        if ((int)Tercihler.Kendi_ulusum.Iliski_Kontrol(secilen_ulus) == 0 || Tercihler.Kendi_ulusum.Iliski_Kontrol(secilen_ulus) == Diplomacy_Durum.Savas) // ulus1 ile ulus2 nin ilişkisi neye denk geliyor bakıyor 0 dusmanlık savaş anlamında.
+        // Yok and Savas both count as hostile.
+        if (Tercihler.Kendi_ulusum.Iliski_Kontrol(secilen_ulus) == Diplomacy_Durum.Yok || Tercihler.Kendi_ulusum.Iliski_Kontrol(secilen_ulus) == Diplomacy_Durum.Savas) // ulus1 ile ulus2 nin ilişkisi neye denk geliyor bakıyor 0 dusmanlık savaş anlamında.
         {
             savastamiyim_ = true;
         }

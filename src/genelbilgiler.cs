@@ -198,8 +198,8 @@ public class genelbilgiler : MonoBehaviour {
 
         ulus_secim_list.Clear();
         Ulkeler();
-        dropdown.GetComponent<Dropdown>().ClearOptions();
-        dropdown.GetComponent<Dropdown>().AddOptions(ulus_secim_list);
+        dropdown.ClearOptions();
+        dropdown.AddOptions(ulus_secim_list);
         Ordu_ve_Bolge_Kontrol();
     }
     /// <summary>
@@ -209,7 +209,7 @@ public class genelbilgiler : MonoBehaviour {
     /// otherwise the options index throws.
     /// </summary>
     void Ordu_ve_Bolge_Kontrol() {
-        string m = dropdown.GetComponent<Dropdown>().options[dropdown.GetComponent<Dropdown>().value].text;
+        string m = dropdown.options[dropdown.value].text;
         bolge_ = GameObject.Find(m).GetComponent<bolge>();
 
         secilen_bolge.text = bolge_.name;

@@ -47,7 +47,7 @@ public class okScript : MonoBehaviour {
         float radians = Mathf.Atan2(savunanPos.y - saldiranPos.y, savunanPos.x - saldiranPos.x);
         float degrees = (180 / Mathf.PI) * radians;
         
-        GameObject marker = (GameObject)Instantiate(Resources.Load<GameObject>("Sprites/spriteArrow2"));
+        GameObject marker = Instantiate(Resources.Load<GameObject>("Sprites/spriteArrow2"));
         // The marker's scale grows with the map distance, so the arrow gets longer for countries
         // further apart.
         map.AddMarker2DSprite(marker, ortaPos ,(menzil / 150000000), true);
@@ -83,7 +83,7 @@ public class okScript : MonoBehaviour {
         Vector2 position;
         position = (map.countries[countryid].regionsRect2D).position;
 
-        GameObject marker = (GameObject)Instantiate(Resources.Load<GameObject>("Flags/sprit/" + name));
+        GameObject marker = Instantiate(Resources.Load<GameObject>("Flags/sprit/" + name));
 
          // Set marker's rotation
          marker.transform.localRotation = Quaternion.Euler(90, 0, 0);

@@ -96,7 +96,7 @@ public class panelSaldiriSonuc : MonoBehaviour {
 
         saldiran_tasimaGemisi.text = saldiran_tasimaGemisi_.ToString();
         saldiran_tasimaGemisi_kayip.text = saldiran_tasimaGemisi_kayip_.ToString();
-        saldiran_bolge.text = saldiran.name.ToString();
+        saldiran_bolge.text = saldiran.name;
 
         // Loot depends on the outcome: success takes a tenth of the defender's stock; failure
         // takes a thirtieth, and only when more than 100000 infantry attacked.
@@ -229,7 +229,7 @@ public class panelSaldiriSonuc : MonoBehaviour {
         saldiran.bolgenin_ulusu.ulusun_petrol_miktari += yagma_miktari_petrol;
         savunan.bolgenin_ulusu.ulusun_petrol_miktari -= yagma_miktari_petrol;
 
-        savunan_bolge.text = savunan.name.ToString();
+        savunan_bolge.text = savunan.name;
 
         // Only one outcome banner is turned on; any basari value other than 0 or 1 leaves every
         // banner hidden while the panel still shows.

@@ -554,7 +554,7 @@ public class panelUpgrade : MonoBehaviour {
 	/// every zoom level.
 	/// </summary>
 	private void AddTowerAtPosition (float x, float y) {
-		GameObject t = (GameObject)Instantiate (Resources.Load<GameObject> ("Tower/Tower"));
+		GameObject t = Instantiate (Resources.Load<GameObject> ("Tower/Tower"));
 		t.transform.parent = merkezler.transform;
 		GameObjectAnimator ga = t.WMSK_MoveTo (x, y);
 		ga.autoScale = false;
@@ -566,7 +566,7 @@ public class panelUpgrade : MonoBehaviour {
 	/// others pass .25f.
 	/// </summary>
 	void Egitim_Sprite(Vector2 position){
-		GameObject go = (GameObject)Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
+		GameObject go = Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
 		go.transform.parent = merkezler.transform;
 		go.transform.localRotation = Quaternion.Euler (90, 0, 0);
 		go.transform.localScale = Misc.Vector3one * 0.3f;
@@ -587,7 +587,7 @@ public class panelUpgrade : MonoBehaviour {
 
 	}
 	void Tatbikat_Sprite(Vector2 position){
-		GameObject go = (GameObject)Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
+		GameObject go = Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
 		// Colours tell facility types apart on the map. Green marks tatbikat, blue savunma, red
 		// ticaret, grey yeralti, and the default colour eğitim.
 		go.GetComponent<SpriteRenderer> ().color = Color.green;
@@ -611,7 +611,7 @@ public class panelUpgrade : MonoBehaviour {
 
 	}
 	void Savunma_Sprite(Vector2 position){
-		GameObject go = (GameObject)Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
+		GameObject go = Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
 		go.GetComponent<SpriteRenderer> ().color = Color.blue;
 		go.transform.parent = merkezler.transform;
 		go.transform.localRotation = Quaternion.Euler (90, 0, 0);
@@ -633,7 +633,7 @@ public class panelUpgrade : MonoBehaviour {
 
 	}
 	void Ticaret_Sprite(Vector2 position){
-		GameObject go = (GameObject)Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
+		GameObject go = Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
 		go.GetComponent<SpriteRenderer> ().color = Color.red;
 		go.transform.parent = merkezler.transform;
 		go.transform.localRotation = Quaternion.Euler (90, 0, 0);
@@ -654,7 +654,7 @@ public class panelUpgrade : MonoBehaviour {
 
 	}
 	void Yeralti_Sprite(Vector2 position){
-		GameObject go = (GameObject)Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
+		GameObject go = Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
 		go.GetComponent<SpriteRenderer> ().color = Color.grey;
 		go.transform.parent = merkezler.transform;
 
@@ -703,7 +703,7 @@ public class panelUpgrade : MonoBehaviour {
 		Egitim_Sprite2 (konum);
 	}
 	void Egitim_Sprite2(Vector2 position){
-		GameObject go = (GameObject)Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
+		GameObject go = Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
 		go.transform.parent = merkezler.transform;
 		go.transform.localRotation = Quaternion.Euler (90, 0, 0);
 		go.transform.localScale = Misc.Vector3one * 0.3f;
@@ -722,7 +722,7 @@ public class panelUpgrade : MonoBehaviour {
 		Tatbikat_Sprite2 (konum);
 	}
 	void Tatbikat_Sprite2(Vector2 position){
-		GameObject go = (GameObject)Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
+		GameObject go = Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
 		go.GetComponent<SpriteRenderer> ().color = Color.green;
 		go.transform.parent = merkezler.transform;
 		go.transform.localRotation = Quaternion.Euler (90, 0, 0);
@@ -742,7 +742,7 @@ public class panelUpgrade : MonoBehaviour {
 		Savunma_Sprite2 (konum);
 	}
 	void Savunma_Sprite2(Vector2 position){
-		GameObject go = (GameObject)Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
+		GameObject go = Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
 		go.GetComponent<SpriteRenderer> ().color = Color.blue;
 		go.transform.parent = merkezler.transform;
 		go.transform.localRotation = Quaternion.Euler (90, 0, 0);
@@ -762,7 +762,7 @@ public class panelUpgrade : MonoBehaviour {
 		Ticaret_Sprite2 (konum);
 	}
 	void Ticaret_Sprite2(Vector2 position){
-		GameObject go = (GameObject)Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
+		GameObject go = Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
 		go.GetComponent<SpriteRenderer> ().color = Color.red;
 		go.transform.parent = merkezler.transform;
 		go.transform.localRotation = Quaternion.Euler (90, 0, 0);
@@ -785,7 +785,7 @@ public class panelUpgrade : MonoBehaviour {
 		Yeralti_Sprite2 (konum);
 	}
 	void Yeralti_Sprite2(Vector2 position){
-		GameObject go = (GameObject)Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
+		GameObject go = Instantiate (Resources.Load<GameObject> ("Sprites/StarSprite"));
 		go.GetComponent<SpriteRenderer> ().color = Color.grey;
 		go.transform.parent = merkezler.transform;
 		go.transform.localRotation = Quaternion.Euler (90, 0, 0);
