@@ -241,7 +241,7 @@ public class diplomasiCevapla : MonoBehaviour
     public void Ulkeler_Arasi_Puan_Dusur(ulus kim, ulus kiminle)
     {
 
-        if (kim.Iliski_Kontrol_Puan(kiminle) == 0)
+        if (kim.Iliski_Kontrol_Puan(kiminle) == Diplomacy_Puan.mutlak)
         {
           
         }

@@ -364,7 +364,7 @@ public class genelbilgiler : MonoBehaviour {
 
         // Each building is locked at level 100, when money falls short of the next price, or while
         // Siralama reports tourism time. The first of these that matches decides the state.
-        if (OtelSeviye >= 100)
+        if (OtelSeviye >= maxTurizmSeviye)
             OtelUpgrade.interactable = false;
         else if (Tercihler.Kendi_ulusum.ulus_money < OtelupgradeBedel) {
             OtelUpgrade.interactable = false;
@@ -373,7 +373,7 @@ public class genelbilgiler : MonoBehaviour {
         else
             OtelUpgrade.interactable = true;
 
-        if (TatilKoyuSeviye >= 100)
+        if (TatilKoyuSeviye >= maxTurizmSeviye)
             TatilKoyuUpgrade.interactable = false;
         else if (Tercihler.Kendi_ulusum.ulus_money < TatilkoyuupgradeBedel) {
             TatilKoyuUpgrade.interactable = false;
@@ -382,7 +382,7 @@ public class genelbilgiler : MonoBehaviour {
         else
             TatilKoyuUpgrade.interactable = true;
 
-        if (AltyapiSeviye >= 100)
+        if (AltyapiSeviye >= maxTurizmSeviye)
             AltyapiUpgrade.interactable = false;
         else if (Tercihler.Kendi_ulusum.ulus_money < AltyapiupgradeBedel) {
             AltyapiUpgrade.interactable = false;
@@ -391,7 +391,7 @@ public class genelbilgiler : MonoBehaviour {
         else
             AltyapiUpgrade.interactable = true;
 
-        if (HavaalaniSeviye >= 100)
+        if (HavaalaniSeviye >= maxTurizmSeviye)
             HavaalaniUpgrade.interactable = false;
         else if (Tercihler.Kendi_ulusum.ulus_money < HavaalaniupgradeBedel) {
             HavaalaniUpgrade.interactable = false;
@@ -400,7 +400,7 @@ public class genelbilgiler : MonoBehaviour {
         else
             HavaalaniUpgrade.interactable = true;
 
-        if (CasinoSeviye >= 100)
+        if (CasinoSeviye >= maxTurizmSeviye)
             CasinoUpgrade.interactable = false;
         else if (Tercihler.Kendi_ulusum.ulus_money < CasinoupgradeBedel) {
             CasinoUpgrade.interactable = false;

@@ -896,8 +896,8 @@ public class panelAttack : MonoBehaviour {
     /// </summary>
     public void Close()
     {
-        // The loop count must match the length of pan and max; a shorter array would throw here.
-        for (int i = 0; i < 16; i++)
+        // The loop count is max, the length of pan; a shorter array would throw here.
+        for (int i = 0; i < max; i++)
         {
             pan[i].SetActive(false);
         }

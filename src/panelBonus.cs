@@ -307,9 +307,9 @@ public class panelBonus : MonoBehaviour
 
     void Elmas_Guncelle_Bir()
     {
-        // The 80 here must match grup1_bedel set in Start; the gem balance is only charged after
-        // the reward is applied, two delays after the card is clicked.
-        Tercihler.Kendi_ulusum.ulusun_elmas_sayisi -=  80;
+        // The gem balance is only charged after the reward is applied, two delays after the card is
+        // clicked.
+        Tercihler.Kendi_ulusum.ulusun_elmas_sayisi -=  grup1_bedel;
         elmas_texti.text =  Tercihler.Kendi_ulusum.ulusun_elmas_sayisi.ToString().formatStringWithDot();
 
         Elmas.instance.Elmas_Sayisi_Kontrol();
@@ -462,9 +462,8 @@ public class panelBonus : MonoBehaviour
 
     void Elmas_Guncelle_Iki()
     {
-        // The 250 here must match grup2_bedel set in Start, which is the value Guncel_Liste checks
-        // when unlocking card 2.
-        Tercihler.Kendi_ulusum.ulusun_elmas_sayisi -= 250;
+        // grup2_bedel is the value Guncel_Liste checks when unlocking card 2.
+        Tercihler.Kendi_ulusum.ulusun_elmas_sayisi -= grup2_bedel;
         elmas_texti.text = Tercihler.Kendi_ulusum.ulusun_elmas_sayisi.ToString().formatStringWithDot();
 
         Elmas.instance.Elmas_Sayisi_Kontrol();
@@ -584,9 +583,8 @@ public class panelBonus : MonoBehaviour
 
     void Elmas_Guncelle_Uc()
     {
-        // The 700 here must match grup3_bedel set in Start, which is the value Guncel_Liste checks
-        // when unlocking card 3.
-        Tercihler.Kendi_ulusum.ulusun_elmas_sayisi -= 700;
+        // grup3_bedel is the value Guncel_Liste checks when unlocking card 3.
+        Tercihler.Kendi_ulusum.ulusun_elmas_sayisi -= grup3_bedel;
         elmas_texti.text = Tercihler.Kendi_ulusum.ulusun_elmas_sayisi.ToString().formatStringWithDot();
 
         Elmas.instance.Elmas_Sayisi_Kontrol();

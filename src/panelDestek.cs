@@ -474,8 +474,8 @@ public class panelDestek : MonoBehaviour {
                 pan[i + komsular.Count].SetActive(true);
                 txt[i + komsular.Count].text = avantajlar[i].Kim.name;
 
-                // Reaching slot 16 marks the list as full.
-                if (i + komsular.Count >= 16) {
+                // Reaching slot max marks the list as full.
+                if (i + komsular.Count >= max) {
                     doldu = true;
                 }
             }

@@ -52,7 +52,7 @@ public class panelNews : MonoBehaviour
         say = 0;
 
         // With 100 or more news entries, only the first 100 are shown.
-        if (Haberler.instance.haberler.Count < 100)
+        if (Haberler.instance.haberler.Count < toplam)
         {
             for (int i = 0; i < Haberler.instance.haberler.Count; i++)
             {
@@ -83,7 +83,7 @@ public class panelNews : MonoBehaviour
         }
         else
         {
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < toplam; i++)
             {
                 sonuc_[i].transform.GetChild(0).GetComponent<Text>().text = Haberler.instance.haberler[i].Kim.name;
                 sonuc_[i].transform.GetChild(1).GetComponent<Text>().text = Haberler.instance.haberler[i].Nereye.name;
@@ -117,7 +117,7 @@ public class panelNews : MonoBehaviour
         // gaps.
         siradaki_satir = 0;
 
-        if (Haberler.instance.haberler.Count < 100)
+        if (Haberler.instance.haberler.Count < toplam)
         {
             for (int i = 0; i < Haberler.instance.haberler.Count; i++)
             {
@@ -150,7 +150,7 @@ public class panelNews : MonoBehaviour
         }
         else
         {
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < toplam; i++)
             {
                 // Only the first 100 entries are scanned, so fewer than 100 rows may appear even
                 // when more matching entries exist further down.
@@ -187,7 +187,7 @@ public class panelNews : MonoBehaviour
         Temizle();
         say = 0;
 
-        if (Haberler.instance.haberler_diplomasi.Count < 100)
+        if (Haberler.instance.haberler_diplomasi.Count < toplam)
         {
             for (int i = 0; i < Haberler.instance.haberler_diplomasi.Count; i++)
             {
@@ -223,7 +223,7 @@ public class panelNews : MonoBehaviour
         }
         else
         {
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < toplam; i++)
             {
                 sonuc_[i].transform.GetChild(0).GetComponent<Text>().text = Haberler.instance.haberler_diplomasi[i].Kim.Isim;
                 sonuc_[i].transform.GetChild(1).GetComponent<Text>().text = Haberler.instance.haberler_diplomasi[i].Nereye.Isim;
@@ -259,7 +259,7 @@ public class panelNews : MonoBehaviour
         siradaki_satir = 0;
         say = 0;
 
-        if (Haberler.instance.haberler.Count < 100)
+        if (Haberler.instance.haberler.Count < toplam)
         {
             for (int i = 0; i < Haberler.instance.haberler.Count; i++)
             {
@@ -292,7 +292,7 @@ public class panelNews : MonoBehaviour
         }
         else
         {
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < toplam; i++)
             {
                 if (Haberler.instance.haberler[i].Kim.bolgenin_ulusu == Tercihler.Kendi_ulusum || Haberler.instance.haberler[i].Nereye.bolgenin_ulusu == Tercihler.Kendi_ulusum)
                 {
