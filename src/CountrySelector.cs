@@ -484,7 +484,6 @@ public class CountrySelector : MonoBehaviour
                     map.BlinkCountry(bolge_.bolgenin_komsulari[i].name, Color.green, Color.black, .5f, 2);
                     Color color = new Color(Random.Range(0f, 0.5f), Random.Range(0f, 0.5f), Random.Range(0f, 0.5f));
                     float random = Random.Range(0.1f, 5f);
-                    float a = 0.9f;
 
                     if (SceneManager.GetActiveScene().name == "Game")
                     {

@@ -1146,8 +1146,7 @@ public class Menu : MonoBehaviour
         else
             PlayerPrefs.SetString("ManuelUlkeAdi", null);
 
-        string uAdi = ulkeAdi.text;
-        PlayerPrefs.SetString("ManuelUlkeAdi", uAdi);
+        PlayerPrefs.SetString("ManuelUlkeAdi", ulkeAdi.text);
         Debug.Log( PlayerPrefs.GetString("ManuelUlkeAdi"));
     }
 

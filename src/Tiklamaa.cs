@@ -914,7 +914,6 @@ public class Tiklamaa : MonoBehaviour
         }
         else
         {
-            custom_modmu = custom_modmu;
             if (custom_modmu)
             {
                 if (PlayerPrefs.GetInt("Bayraklar") == 1)

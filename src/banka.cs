@@ -252,7 +252,6 @@ public class banka : MonoBehaviour {
 	}
 
 	public void Taksit_Tarihi_Kontrol(){
-		var tarih = Siralama.instance.step;
 		// The due step is the loan step plus the instalments already used plus the 3-step grace.
 		// For example, a loan on step 20 with 10 instalments left gives 23.
 		var odeme_adimi = borcu_aldigim_adim + (10 - taksit_bitmesine_kalan_adim) + 3;

@@ -150,16 +150,7 @@ public class birlikSecim : MonoBehaviour {
 
     private void Tog_Kontrol() {
 
-        int say = 0;
         tog_say = 0;
-
-        // Counts the filled member slots; every slot is compared below, including those after a
-        // null slot.
-        for (int i = 0; i < edit_birlik.birlik_uyeleri.Length; i++) {
-            if (edit_birlik.birlik_uyeleri[i] != null) {
-                say++;
-            }
-        }
 
         baslangic = true;
 

@@ -859,9 +859,7 @@ public class bolge : MonoBehaviour
 
                 if (helikopter_sayisi > 0 || jet_sayisi > 0 || nakliyeUcagi_sayisi > 0)
                 {
-                    bolge kim_ = kim;
-                    bolge nereye_ = nereye;
-                    Ucak_Anim(kim_, nereye_);
+                    Ucak_Anim(kim, nereye);
                     
 
                     airplane.MoveTo(hedefPosition, 4.3f, DURATION_TYPE.Step); //Uçağı bir yerden bir yere konumlandırır. Sonrasında animasyonu yok edilir.
@@ -888,9 +886,7 @@ public class bolge : MonoBehaviour
                 }
 
 
-                bolge kim__ = kim;
-                bolge nereye__ = nereye;
-                Nukleer_Anim(kim__, nereye__);
+                Nukleer_Anim(kim, nereye);
                 fuze.MoveTo(hedefPosition, 6.3f, DURATION_TYPE.Step); //Üretilen fuzeyi belirli bir sürede belirli bir konuma taşırır.
                 fuze.OnMoveEnd += (anim) => { Destroy(fuze.gameObject); }; //Animasyon bitti ise objeyi yok eder.
                 yield return new WaitForSeconds(3f);
@@ -935,7 +931,6 @@ public class bolge : MonoBehaviour
     void Nukleer_Anim(bolge kim_, bolge nereye_)
     {
         Vector2 mySamplePos = map.countries[kim_.bolge_countryIndex].center;
-        Vector2 myCityPos = map.countries[nereye_.bolge_countryIndex].center;
 
         if (fuze != null)
             DestroyImmediate(fuze.gameObject);
@@ -1026,7 +1021,6 @@ public class bolge : MonoBehaviour
     {
         
             Vector2 mySamplePos = map.countries[kim_.bolge_countryIndex].center;
-            Vector2 myCityPos = map.countries[nereye_.bolge_countryIndex].center;
 
             if (airplane != null)
                 DestroyImmediate(airplane.gameObject);
@@ -1057,8 +1051,6 @@ public class bolge : MonoBehaviour
 
     IEnumerator War(int wave, string saldiran, string hedef)
     { //Saldirilan bolgenin adi ve nereye diye de bolgenin adinin gonderilecek
-        string kim = saldiran;
-        string nereye = hedef;
         float start = Time.time;
 
         while (Time.time - start < wave)
@@ -1302,7 +1294,6 @@ public class bolge : MonoBehaviour
         if (kim.bolgenin_ulusu != Tercihler.Kendi_ulusum)
         {
             ulus cl = kim.bolgenin_ulusu;
-            int lastPetrolMiktari = cl.ulusun_petrol_miktari;
             float piyadeTuketimi = 0.10f;
             float tankTuketimi = 0.05f;
             float fuzeAtarTuketimi = 0.05f;

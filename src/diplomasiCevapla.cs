@@ -189,8 +189,7 @@ public class diplomasiCevapla : MonoBehaviour
             Haberler.instance.haberler_diplomasi.Add(yeni_haber3);
 
             // Records a ceasefire entry with the value 3 for the pair.
-            AteskesList aa = new AteskesList(Tercihler.Kendi_ulusum, GelenDiplomasiler.instance.gelendiplomasi_listesi[id].Kim, 3);
-            Ateskesler.instance.ateskes_listesi.Add(aa);
+            Ateskesler.instance.ateskes_listesi.Add(new AteskesList(Tercihler.Kendi_ulusum, GelenDiplomasiler.instance.gelendiplomasi_listesi[id].Kim, 3));
 
             GelenDiplomasiler.instance.gelendiplomasi_listesi.RemoveAt(id);
         }

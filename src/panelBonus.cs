@@ -168,9 +168,7 @@ public class panelBonus : MonoBehaviour
         imageLoad1.SetActive(true);
         yield return new WaitForSeconds(2f);
 
-        int rd = Random.Range(0, 9);
-
-        grup1Sonuc = rd;
+        grup1Sonuc = Random.Range(0, 9);
 
         result1.SetActive(true);
 
@@ -335,9 +333,7 @@ public class panelBonus : MonoBehaviour
         imageLoad2.SetActive(true);
         yield return new WaitForSeconds(2f);
 
-        int rd = Random.Range(0, 7);
-
-        grup2Sonuc = rd;
+        grup2Sonuc = Random.Range(0, 7);
 
         result2.SetActive(true);
 
@@ -487,9 +483,7 @@ public class panelBonus : MonoBehaviour
         imageLoad3.SetActive(true);
         yield return new WaitForSeconds(2f);
 
-        int rd = Random.Range(0, 6);
-
-        grup3Sonuc = rd;
+        grup3Sonuc = Random.Range(0, 6);
 
         result3.SetActive(true);
 
