@@ -1344,8 +1344,8 @@ public class Tiklamaa : MonoBehaviour
     public void Altini_Yap()
     {
         Tercihler.Kendi_ulusum.ulus_money += (altin_mik * 500000);
-        int topla_altini = PlayerPrefs.GetInt("Kasam") - altin_mik;
-        PlayerPrefs.SetInt("Kasam", topla_altini);
+        int kalan_altin = PlayerPrefs.GetInt("Kasam") - altin_mik;
+        PlayerPrefs.SetInt("Kasam", kalan_altin);
         panelMoney.Parayi_Guncelle();
         Altini_Kapat();
     }
@@ -1413,8 +1413,8 @@ public class Tiklamaa : MonoBehaviour
     public void Demiri_Yap()
     {
         Tercihler.Kendi_ulusum.ulus_demir_miktari += (altin_mik_demir * 200);
-        int topla_altini = PlayerPrefs.GetInt("Kasam") - altin_mik_demir;
-        PlayerPrefs.SetInt("Kasam", topla_altini);
+        int kalan_altin = PlayerPrefs.GetInt("Kasam") - altin_mik_demir;
+        PlayerPrefs.SetInt("Kasam", kalan_altin);
         panelMoney.Parayi_Guncelle();
         Demiri_Kapat();
     }
@@ -1465,8 +1465,8 @@ public class Tiklamaa : MonoBehaviour
     public void Bakiri_Yap()
     {
         Tercihler.Kendi_ulusum.ulus_bakir_miktari += (altin_mik_bakir * 300);
-        int topla_altini = PlayerPrefs.GetInt("Kasam") - altin_mik_bakir;
-        PlayerPrefs.SetInt("Kasam", topla_altini);
+        int kalan_altin = PlayerPrefs.GetInt("Kasam") - altin_mik_bakir;
+        PlayerPrefs.SetInt("Kasam", kalan_altin);
         panelMoney.Parayi_Guncelle();
         Bakiri_Kapat();
     }
@@ -1517,8 +1517,8 @@ public class Tiklamaa : MonoBehaviour
     public void Elmasi_Yap()
     {
         Tercihler.Kendi_ulusum.ulus_elmas_miktari += (altin_mik_elmas * 100);
-        int topla_altini = PlayerPrefs.GetInt("Kasam") - altin_mik_elmas;
-        PlayerPrefs.SetInt("Kasam", topla_altini);
+        int kalan_altin = PlayerPrefs.GetInt("Kasam") - altin_mik_elmas;
+        PlayerPrefs.SetInt("Kasam", kalan_altin);
         panelMoney.Parayi_Guncelle();
         Elmasi_Kapat();
     }

@@ -1293,7 +1293,7 @@ public class bolge : MonoBehaviour
         // never run dry. The player's nation is never charged here.
         if (kim.bolgenin_ulusu != Tercihler.Kendi_ulusum)
         {
-            ulus cl = kim.bolgenin_ulusu;
+            ulus saldiran_ulus = kim.bolgenin_ulusu;
             float piyadeTuketimi = 0.10f;
             float tankTuketimi = 0.05f;
             float fuzeAtarTuketimi = 0.05f;
@@ -1306,15 +1306,15 @@ public class bolge : MonoBehaviour
             int toplam_tank_fuze_heli_jet_tuketimi = System.Convert.ToInt32(tankTuketimi * saldiran_tank_sayisi + fuzeAtarTuketimi * saldiran_fuzeAtar_sayisi + helikopterTuketimi * saldiran_helikopter_sayisi
                  + jetTuketimi * saldiran_jet_sayisi + ucakGemisiTuketimi * saldiran_ucakGemisi_sayisi + nakliyeUcagiTuketimi * saldiran_nakliyeUcagi_sayisi);  //Toplam asker sayisindan kara havalarin tuketimini hesaplayacagiz.
 
-            cl.ulusun_tahil_miktari -= toplam_piyade_tuketimi;
-            cl.ulusun_petrol_miktari -= toplam_tank_fuze_heli_jet_tuketimi;
-            if (cl.ulusun_tahil_miktari <= 0)
+            saldiran_ulus.ulusun_tahil_miktari -= toplam_piyade_tuketimi;
+            saldiran_ulus.ulusun_petrol_miktari -= toplam_tank_fuze_heli_jet_tuketimi;
+            if (saldiran_ulus.ulusun_tahil_miktari <= 0)
             {
-                cl.ulusun_tahil_miktari = 4000;
+                saldiran_ulus.ulusun_tahil_miktari = 4000;
             }
-            if (cl.ulusun_petrol_miktari <= 0)
+            if (saldiran_ulus.ulusun_petrol_miktari <= 0)
             {
-                cl.ulusun_petrol_miktari = 50;
+                saldiran_ulus.ulusun_petrol_miktari = 50;
             }
 
         }
