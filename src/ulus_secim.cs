@@ -787,21 +787,7 @@ public class ulus_secim : MonoBehaviour
     private bool Bayrakli_mi(int countryIndex)
     {
         int bayraklar = PlayerPrefs.GetInt("Bayraklar");
-        if (bayraklar == 1)
-        {
-            return true;
-        }
-        if (bayraklar == 3)
-        {
-            foreach (var item in Tercihler.Kendi_ulusum.ulusun_bolgeleri)
-            {
-                if (item.bolge_countryIndex == countryIndex)
-                {
-                    return true;
-                }
-            }
-        }
-        return false;
+        return bayraklar == 1 || (bayraklar == 3 && Tercihler.Kendi_ulusum.ulusun_bolgeleri.Exists(b => b.bolge_countryIndex == countryIndex));
     }
 
     /// <summary>
