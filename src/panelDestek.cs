@@ -474,8 +474,8 @@ public class panelDestek : MonoBehaviour {
                 pan[i + komsular.Count].SetActive(true);
                 txt[i + komsular.Count].text = avantajlar[i].Kim.name;
 
-                // Reaching slot max marks the list as full.
-                if (i + komsular.Count >= max) {
+                // Filling the last slot marks the list as full, as in panelAttack.
+                if (i + komsular.Count >= max - 1) {
                     doldu = true;
                 }
             }
