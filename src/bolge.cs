@@ -1393,8 +1393,8 @@ public class bolge : MonoBehaviour
         if (nukleer_durum != 1)
         {
             // Each aircraft carrier counts as 100 jets and each transport aircraft as 10000
-            // infantry for the whole battle calculation. The counts actually returned or moved
-            // afterwards use these inflated values.
+            // infantry in the power totals below. They are taken off again before the losses, so
+            // the counts returned or moved afterwards are the units that were sent.
             saldiran_jet_sayisi += (saldiran_ucakGemisi_sayisi * 100);
             saldiran_piyade_sayisi += (saldiran_nakliyeUcagi_sayisi * 10000);
 
@@ -1470,6 +1470,8 @@ public class bolge : MonoBehaviour
             int toplam_askeri_puani_saldiran = saldiran_piyade_sayisi + saldiran_tank_sayisi + saldiran_fuzeAtar_sayisi;
             int toplam_askeri_puani_hedef = nereye_piyade.bolgenin_gosterilecek_piyade_sayisi + nereye_tank.bolgenin_gosterilecek_tank_sayisi + nereye_fuzeAtar.bolgenin_gosterilecek_fuzeAtar_sayisi + nereye_antiTank.
                 bolgenin_antiTanksayisi + nereye_antiFuzeAtar.bolgenin_antiFuzeAtarsayisi;
+            saldiran_jet_sayisi -= (saldiran_ucakGemisi_sayisi * 100);
+            saldiran_piyade_sayisi -= (saldiran_nakliyeUcagi_sayisi * 10000);
 
 
             {

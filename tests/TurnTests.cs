@@ -111,6 +111,26 @@ public class TurnTests
         Assert.DoesNotContain("error", o);
     }
 
+    // A carrier counts as 100 jets and a transport plane as 10000 troops in the battle only: the
+    // attack brings back no jets or troops that were not sent.
+    [Fact]
+    public void G5_CarriersAndTransportPlanesBringBackNoJetsOrTroops()
+    {
+        var s = Session.NewGame("Turkey");
+        var turkey = GameObject.Find("Turkey");
+        string o = s.Run("map Turkey", "click Tiklamaa.Ordu_Bilgi_Ac", "click panelOrduBilgi.Satin_Al_UcakGemisi_1",
+            "click panelOrduBilgi.Satin_Al_NakliyeUcagi_1", "click Tiklamaa.Ordu_Bilgi_Kapat");
+        Assert.Equal(1, turkey.GetComponent<ucakGemisi>().bolgenin_ucakGemisi_sayisi);
+        int jets = turkey.GetComponent<jet>().bolgenin_jet_sayisi, troops = Session.Piyade("Turkey");
+        o += s.Run("map Greece", "click panelAttack.Attack_butonuna_basildi", "click panelAttack.Saldiracak_Bolgeye_Tiklandi 0",
+            "set panelAttack.slider_ucakGemisi_sayisi_belirle 1", "set panelAttack.slider_nakliyeUcagi_sayisi_belirle 1",
+            "click panelAttack.Saldiri_Onaylandi") + s.Turn();
+        Assert.Equal(Greece, Session.Nation("Greece"));
+        Assert.Equal(jets, turkey.GetComponent<jet>().bolgenin_jet_sayisi);
+        Assert.Equal(troops, Session.Piyade("Turkey"));
+        Assert.DoesNotContain("error", o);
+    }
+
     // The Soviet Union of scenario 5 holds 21 regions: the lists of attackers and of supporters
     // show the first 16.
     [Fact]
