@@ -89,8 +89,7 @@ public class SaveManager : MonoBehaviour
     {
         map = WMSK.instance;
 
-        // Makes sure "IKYapildi" exists. Read_File treats 0 as "the stored text still uses long
-        // keys and must be converted", and every save sets it to 1.
+        // Makes sure "IKYapildi" exists; every save sets it to 1.
         if (PlayerPrefs.HasKey("IKYapildi"))
         {
             PlayerPrefs.GetInt("IKYapildi");
@@ -238,8 +237,7 @@ public class SaveManager : MonoBehaviour
         // Waits for the write and backup before marking the format as short-key and leaving the
         // scene.
         yield return StartCoroutine(Write_File(DeSerialize.Serialize(sahne).ToString()));
-        // Marks the stored text as already in the short-key format, so Read_File will not convert
-        // it again.
+        // Marks the stored text as already in the short-key format.
         PlayerPrefs.SetInt("IKYapildi", 1);
         if (PlayerPrefs.GetInt("Reklam") == 1)
         {
@@ -568,9 +566,10 @@ public class SaveManager : MonoBehaviour
             
         }
 
-        // With "IKYapildi" at 0 the text is converted to short keys and written back at once. That
-        // also overwrites the backup.
-        if (PlayerPrefs.GetInt("IKYapildi") == 0)
+        // A text that still holds the long keys ("ulus_money" marks them) is converted to short keys
+        // and written back at once. That also overwrites the backup. Each scenario's file is
+        // checked on its own.
+        if (verim.IndexOf("ulus_money") != -1)
         {
             old_Version = true;
             verim = Eskileri_Degistir(verim);

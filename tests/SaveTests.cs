@@ -96,4 +96,35 @@ public class SaveTests
         Assert.Equal(before, State(s2));
         Assert.Contains("Menu (Menu)", s2.Run("click SaveManager.Save_Tiklandi", "wait 3", "show Menu"));
     }
+
+    // Saves of an older version, in two scenarios, still hold the long keys: each file is
+    // converted as it loads, not only the first one.
+    [Fact]
+    public void G22_LongKeySavesOfTwoScenariosLoad()
+    {
+        var s = new Session();
+        string o = "";
+        foreach (string scenario in new[] { "1", "2" })
+        {
+            o += s.Run("click Menu.Scenes_Ac", "set Menu.toggleButtonS" + scenario + " 1", "click Menu.Scenes_Kapat", "click Menu.Play_Now",
+                "set ulus_secim.dropdown Turkey", "click ulus_secim.Oyunu_Baslat", "wait 2", "click Tiklamaa.FlytoCountry",
+                "click SaveManager.Save_Tiklandi", "wait 3");
+        }
+        foreach (string file in new[] { "settings.txt", "settingss.txt" })
+        {
+            string path = Path.Combine(s.DataFolder, file);
+            File.WriteAllText(path, File.ReadAllText(path).Replace("<um>", "<ulus_money>").Replace("</um>", "</ulus_money>"));
+        }
+        UnityEngine.PlayerPrefs.SetInt("IKYapildi", 0);
+
+        var s2 = new Session(s.DataFolder);
+        foreach (string scenario in new[] { "1", "2" })
+        {
+            o += s2.Run("click Menu.Scenes_Ac", "set Menu.toggleButtonS" + scenario + " 1", "click Menu.Scenes_Kapat", "click Menu.Play_Now",
+                "click SaveManager.Load", "wait 2", "click Tiklamaa.FlytoCountry");
+            Assert.Equal(100000, Tercihler.Kendi_ulusum.ulus_money);
+            o += s2.Run("click Tiklamaa.AnaMenu");
+        }
+        Assert.DoesNotContain("error", o);
+    }
 }
