@@ -752,8 +752,8 @@ public class SaveManager : MonoBehaviour
 
     /// <summary>
     /// Snapshots a nation. A nation with no regions stores zeros for its economy, null for its ubka
-    /// and null lists, and Export_Ulus still iterates those lists, so a file holding such an entry
-    /// will throw on load.
+    /// and null lists; the XML leaves the null lists out, so they load as the empty lists that
+    /// ulusdata starts with.
     /// </summary>
     public ulusdata Import_Ulus(ulus Ulus_i)
     {
